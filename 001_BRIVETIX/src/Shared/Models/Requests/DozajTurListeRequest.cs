@@ -1,0 +1,22 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
+namespace BRIVETIX.Shared.Models.Requests;
+
+/// <summary>
+/// DozajTurKodu liste için pagination request
+/// </summary>
+public sealed class DozajTurListeRequest : PaginatedRequest
+{
+    /// <summary>
+    /// The code filter is optional and travels in the POST body along with the paging fields.
+    /// </summary>
+    public string? DozajTurKodu { get; set; }
+
+    /// <summary>
+    /// This adds no rule of its own; it only repeats the base paging check.
+    /// </summary>
+    public override bool Validate()
+    {
+        return base.Validate();
+    }
+}

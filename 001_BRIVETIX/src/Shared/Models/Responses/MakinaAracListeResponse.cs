@@ -1,0 +1,32 @@
+using BRIVETIX.Shared.Models.Responses.Pagination;
+
+namespace BRIVETIX.Shared.Models.Responses;
+
+/// <summary>
+/// MakinaAracKodu liste response'u
+/// Sadece liste görünümü için gerekli alanları içerir
+/// </summary>
+public sealed class MakinaAracListeResponse : IPaginatedResponse<MakinaAracListeResponse.MakinaAracListeItem>
+{
+    /// <summary>
+    /// Items defaults to empty, so an empty page reads as zero items rather than null.
+    /// </summary>
+    public IEnumerable<MakinaAracListeItem> Items { get; set; } = [];
+    public int CurrentPage { get; set; }
+    public int TotalPages { get; set; }
+    public int PageSize { get; set; }
+    public int TotalCount { get; set; }
+
+    /// <summary>
+    /// Liste için optimize edilmiş minimal MakinaAracKodu item
+    /// </summary>
+    public sealed class MakinaAracListeItem
+    {
+        /// <summary>
+        /// Id is the int used in the path by the by-id, update and delete calls for this table.
+        /// </summary>
+        public int Id { get; set; }
+        public string MakinaAracKodu { get; set; } = null!;
+        public string Turu { get; set; } = null!;
+    }
+}

@@ -1,0 +1,133 @@
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
+
+namespace BRIVETIX.LocalData;
+
+/// <summary>
+/// Lokal SQLite veri tabanını oluşturur, eksik kolonları ekler ve eski kayıtları aktarır.
+/// Geçici disk/kilit hatalarında birkaç kez yeniden dener.
+/// </summary>
+public static class LocalDbBootstrap
+{
+    private static readonly object Gate = new();
+    private static bool _ready;
+
+    public static void EnsureCreated()
+    {
+        // Unlocked fast path; the second check inside the lock stops two threads from both running
+        // the setup.
+        if (_ready)
+            return;
+
+        lock (Gate)
+        {
+            if (_ready)
+                return;
+
+            LocalDbPaths.EnsureDirectoryExists();
+
+            // Önceki bir çalışma WAL/SHM dosyalarını bırakmış olabilir;
+            // açılış sırasında boş kalmış olanları temizle.
+            LocalDbPaths.TryClearStaleSidecars();
+
+            Exception? last = null;
+            // At most five attempts, with waits of 150, 300, 450 and 600 ms between them. After
+            // the fifth failure the last error is wrapped and thrown. Errors that are not
+            // transient leave the loop at once.
+            for (var attempt = 1; attempt <= 5; attempt++)
+            {
+                try
+                {
+                    using var ctx = new BrivetixLocalDbContext();
+                    // Makes SQLite wait up to 5 s for a lock before returning a busy error.
+                    ctx.Database.ExecuteSqlRaw("PRAGMA busy_timeout=5000;");
+                    ctx.Database.EnsureCreated();
+                    // Each ALTER fails if the column already exists; as written, that error is not
+                    // one of the transient codes and is not retried.
+                    EnsureLatestColumns(ctx);
+                    EnsureSequenceTable(ctx);
+                    EeysToBrivetixLocalMigrator.TryMigrateIfTargetEmpty();
+                    _ready = true;
+                    return;
+                }
+                catch (SqliteException s) when (IsTransientSqliteIo(s) && attempt < 5)
+                {
+                    last = s;
+                    LocalDbPaths.TryClearStaleSidecars();
+                    Thread.Sleep(150 * attempt);
+                }
+                catch (SqliteException s) when (IsTransientSqliteIo(s))
+                {
+                    last = s;
+                    LocalDbPaths.TryClearStaleSidecars();
+                }
+            }
+
+            throw new InvalidOperationException(
+                $"Lokal Brivetix veri tabanı hazırlanamadı. Dosyanın kilidi açık olmayabilir: '{LocalDbPaths.DatabaseFilePath}'",
+                last);
+        }
+    }
+
+    private static bool IsTransientSqliteIo(SqliteException e)
+    {
+        var code = e.SqliteErrorCode;
+        // SQLite result codes: 5 is SQLITE_BUSY, 10 is SQLITE_IOERR, and 261 is its extended form
+        // SQLITE_BUSY_RECOVERY.
+        return code is 5 or 10 or 261;
+    }
+
+    private static void EnsureLatestColumns(BrivetixLocalDbContext ctx)
+    {
+        ctx.Database.ExecuteSqlRaw("ALTER TABLE \"LocalIcd10Tanilari\" ADD COLUMN \"ReceteNo\" INTEGER NULL;");
+        ctx.Database.ExecuteSqlRaw("ALTER TABLE \"LocalIcd10Tanilari\" ADD COLUMN \"Tarih\" TEXT NULL;");
+        ctx.Database.ExecuteSqlRaw("ALTER TABLE \"LocalReceteler\" ADD COLUMN \"KarekodDurumu\" TEXT NULL;");
+        ctx.Database.ExecuteSqlRaw("ALTER TABLE \"LocalReceteler\" ADD COLUMN \"SiraliDagitim\" INTEGER NULL;");
+    }
+
+    private static void EnsureSequenceTable(BrivetixLocalDbContext ctx)
+    {
+        ctx.Database.ExecuteSqlRaw(
+            "CREATE TABLE IF NOT EXISTS sqlite_sequence(name, seq);");
+        // Switches from WAL to rollback-journal mode, so later sessions stop creating -wal/-shm
+        // files.
+        ctx.Database.ExecuteSqlRaw("PRAGMA journal_mode=DELETE;");
+        Ensure(ctx, "BarkodIslem", "INTEGER NULL");
+    }
+
+    private static void Ensure(BrivetixLocalDbContext ctx, string column, string typeAndNullability)
+    {
+        var conn = ctx.Database.GetDbConnection();
+        // Closes the connection afterward only if this method opened it, so a connection EF
+        // already holds open stays open.
+        var wasOpen = conn.State == System.Data.ConnectionState.Open;
+        if (!wasOpen)
+            conn.Open();
+
+        try
+        {
+            using var cmd = conn.CreateCommand();
+            cmd.CommandText = "PRAGMA table_info(\"LocalReceteIlaclari\");";
+            using var reader = cmd.ExecuteReader();
+            while (reader.Read())
+            {
+                if (string.Equals(reader.GetString(1), column, StringComparison.OrdinalIgnoreCase))
+                    return;
+            }
+        }
+        finally
+        {
+            if (!wasOpen)
+                conn.Close();
+        }
+
+        // Reached only when the column is absent, so ALTER never runs twice for the same column.
+        ctx.Database.ExecuteSqlRaw($"ALTER TABLE \"LocalReceteIlaclari\" ADD COLUMN \"{column}\" {typeAndNullability};");
+    }
+
+    public static BrivetixLocalDbContext CreateContext()
+    {
+        EnsureCreated();
+        return new BrivetixLocalDbContext();
+    }
+}
