@@ -42,8 +42,8 @@ public static class LocalDbBootstrap
                     // Makes SQLite wait up to 5 s for a lock before returning a busy error.
                     ctx.Database.ExecuteSqlRaw("PRAGMA busy_timeout=5000;");
                     ctx.Database.EnsureCreated();
-                    // Each ALTER fails if the column already exists; as written, that error is not
-                    // one of the transient codes and is not retried.
+                    // Each column is added only when it is missing, so a new database made by
+                    // EnsureCreated and an older one both pass.
                     EnsureLatestColumns(ctx);
                     EnsureSequenceTable(ctx);
                     EeysToBrivetixLocalMigrator.TryMigrateIfTargetEmpty();
@@ -79,23 +79,22 @@ public static class LocalDbBootstrap
 
     private static void EnsureLatestColumns(BrivetixLocalDbContext ctx)
     {
-        ctx.Database.ExecuteSqlRaw("ALTER TABLE \"LocalIcd10Tanilari\" ADD COLUMN \"ReceteNo\" INTEGER NULL;");
-        ctx.Database.ExecuteSqlRaw("ALTER TABLE \"LocalIcd10Tanilari\" ADD COLUMN \"Tarih\" TEXT NULL;");
-        ctx.Database.ExecuteSqlRaw("ALTER TABLE \"LocalReceteler\" ADD COLUMN \"KarekodDurumu\" TEXT NULL;");
-        ctx.Database.ExecuteSqlRaw("ALTER TABLE \"LocalReceteler\" ADD COLUMN \"SiraliDagitim\" INTEGER NULL;");
+        Ensure(ctx, "ReceteNo", "INTEGER NULL", "LocalIcd10Tanilari");
+        Ensure(ctx, "Tarih", "TEXT NULL", "LocalIcd10Tanilari");
+        Ensure(ctx, "KarekodDurumu", "TEXT NULL", "LocalReceteler");
+        Ensure(ctx, "SiraliDagitim", "INTEGER NULL", "LocalReceteler");
     }
 
     private static void EnsureSequenceTable(BrivetixLocalDbContext ctx)
     {
-        ctx.Database.ExecuteSqlRaw(
-            "CREATE TABLE IF NOT EXISTS sqlite_sequence(name, seq);");
+        // sqlite_sequence is not created here: SQLite makes it itself for the AUTOINCREMENT keys.
         // Switches from WAL to rollback-journal mode, so later sessions stop creating -wal/-shm
         // files.
         ctx.Database.ExecuteSqlRaw("PRAGMA journal_mode=DELETE;");
         Ensure(ctx, "BarkodIslem", "INTEGER NULL");
     }
 
-    private static void Ensure(BrivetixLocalDbContext ctx, string column, string typeAndNullability)
+    private static void Ensure(BrivetixLocalDbContext ctx, string column, string typeAndNullability, string table = "LocalReceteIlaclari")
     {
         var conn = ctx.Database.GetDbConnection();
         // Closes the connection afterward only if this method opened it, so a connection EF
@@ -107,7 +106,7 @@ public static class LocalDbBootstrap
         try
         {
             using var cmd = conn.CreateCommand();
-            cmd.CommandText = "PRAGMA table_info(\"LocalReceteIlaclari\");";
+            cmd.CommandText = $"PRAGMA table_info(\"{table}\");";
             using var reader = cmd.ExecuteReader();
             while (reader.Read())
             {
@@ -122,7 +121,7 @@ public static class LocalDbBootstrap
         }
 
         // Reached only when the column is absent, so ALTER never runs twice for the same column.
-        ctx.Database.ExecuteSqlRaw($"ALTER TABLE \"LocalReceteIlaclari\" ADD COLUMN \"{column}\" {typeAndNullability};");
+        ctx.Database.ExecuteSqlRaw($"ALTER TABLE \"{table}\" ADD COLUMN \"{column}\" {typeAndNullability};");
     }
 
     public static BrivetixLocalDbContext CreateContext()
