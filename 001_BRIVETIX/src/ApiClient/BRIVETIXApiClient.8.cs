@@ -1,6 +1,5 @@
 namespace BRIVETIX.ApiClient;
 
-using BRIVETIX.ApiClient.Abstractions;
 using BRIVETIX.Shared;
 using BRIVETIX.Shared.Models;
 using BRIVETIX.Shared.Models.Requests;
@@ -13,25 +12,7 @@ using System.Text.Json;
 
 public partial class BrivetixApiClient : IBrivetixApiClient
 {
-    /// <summary>
-    /// A null request is not replaced here, so it is serialized and sent as the JSON literal null.
-    /// </summary>
-    private async Task<ApiResponse<ClientEmanetVerResponse>> CreateClientEmanetVerAsync(ClientEmanetVerRequest request, CancellationToken cancellationToken = default)
-    {
-        // Every create call in this class takes its media type from this same string-table entry,
-        // so changing it changes them all.
-        var content = new StringContent(JsonSerializer.Serialize(request, BrivetixApiClient.JsonOptions), Encoding.UTF8, Resources.StringTable.CachedString19());
-        return await ReadApiResponseAsync<ClientEmanetVerResponse>(await SendRawAsync(HttpMethod.Post, Resources.StringTable.CachedString69(), cancellationToken, content), cancellationToken);
-    }
 
-    /// <summary>
-    /// Follows the consignment call: JsonOptions, SendRawAsync and no null substitution.
-    /// </summary>
-    private async Task<ApiResponse<ClientLisansSiparisOlusturResponse>> CreateClientLisansSiparisAsync(ClientLisansSiparisOlusturRequest request, CancellationToken cancellationToken = default)
-    {
-        var content = new StringContent(JsonSerializer.Serialize(request, BrivetixApiClient.JsonOptions), Encoding.UTF8, Resources.StringTable.CachedString19());
-        return await ReadApiResponseAsync<ClientLisansSiparisOlusturResponse>(await SendRawAsync(HttpMethod.Post, Resources.StringTable.CachedString71(), cancellationToken, content), cancellationToken);
-    }
 
     /// <summary>
     /// Also uses JsonOptions and SendRawAsync, and sends a null request as the literal null.

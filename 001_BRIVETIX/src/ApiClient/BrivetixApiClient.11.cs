@@ -10,20 +10,7 @@ namespace BRIVETIX.ApiClient;
 
 public partial class BrivetixApiClient : IBrivetixApiClient
 {
-    public async Task<ApiResponse<bool>> DeleteFirmaAsync(int id, CancellationToken cancellationToken = default)
-    {
-        var response = await SendAsync(HttpMethod.Delete, $"/api/firma/{id}", cancellationToken);
-        return await ReadApiResponseAsync<bool>(response, cancellationToken);
-    }
 
-    /// <summary>
-    /// Inserts the shared separator between basePath and id, so basePath should not end with one.
-    /// </summary>
-    private async Task<ApiResponse<bool>> ExecuteDeleteRequest(string basePath, int id, CancellationToken cancellationToken)
-    {
-        var response = await SendAsync(HttpMethod.Delete, $"{basePath}{StringTable.CachedString18()}{id}", cancellationToken);
-        return await ReadApiResponseAsync<bool>(response, cancellationToken);
-    }
 
     public async Task<ApiResponse<bool>> DeleteFirmaByIdAltAsync(int id, CancellationToken cancellationToken = default)
     {

@@ -32,12 +32,6 @@ namespace BRIVETIX.ApiClient
             return await ReadApiResponseAsync<IReadOnlyList<ClientLisansYenilemePaketItemResponse>>(response, cancellationToken);
         }
 
-        /// <inheritdoc />
-        public async Task<ApiResponse<DashboardOzetResponse>> GetDashboardOzetAsync(CancellationToken cancellationToken = default)
-        {
-            var response = await SendAsync(HttpMethod.Get, StringTable.CachedString137(), cancellationToken, null);
-            return await ReadApiResponseAsync<DashboardOzetResponse>(response, cancellationToken);
-        }
 
         /// <inheritdoc />
         public async Task<ApiResponse<DuyurularListeResponse>> GetDuyurularListesiAsync(

@@ -10,41 +10,7 @@ namespace BRIVETIX.ApiClient;
 
 public partial class BrivetixApiClient : IBrivetixApiClient
 {
-    /// <summary>Firma listesi.</summary>
-    public async Task<ApiResponse<FirmaListeResponse>> GetFirmaListeAsync(
-        FirmaListeRequest? request = null,
-        CancellationToken cancellationToken = default)
-    {
-        // A null request is serialized as a default-constructed FirmaListeRequest, so the body is
-        // always a JSON object and never the literal null.
-        var json = JsonSerializer.Serialize(request ?? new FirmaListeRequest());
-        // The content is disposed when the method returns, which is only after SendAsync has
-        // completed and the response has been read.
-        using var content = new StringContent(json, Encoding.UTF8, Routes.StringTable.CachedString19());
-        var response = await SendAsync(
-            HttpMethod.Post,
-            Routes.StringTable.CachedString144(),
-            cancellationToken,
-            content);
-        return await ReadApiResponseAsync<FirmaListeResponse>(response, cancellationToken);
-    }
 
-    /// <summary>Firmaya bağlı şube listesi.</summary>
-    public async Task<ApiResponse<FirmaSubeListeResponse>> GetFirmaSubeListeAsync(
-        FirmaSubeListeRequest request,
-        CancellationToken cancellationToken = default)
-    {
-        // The parameter is non-nullable, but a null passed anyway is still replaced with a default
-        // FirmaSubeListeRequest before serializing.
-        var json = JsonSerializer.Serialize(request ?? new FirmaSubeListeRequest());
-        using var content = new StringContent(json, Encoding.UTF8, Routes.StringTable.CachedString19());
-        var response = await SendAsync(
-            HttpMethod.Post,
-            Routes.StringTable.CachedString155(),
-            cancellationToken,
-            content);
-        return await ReadApiResponseAsync<FirmaSubeListeResponse>(response, cancellationToken);
-    }
 
     /// <summary>Şube detayı.</summary>
     public async Task<ApiResponse<FirmaSubeDetailResponse>> GetSubeDetailAsync(

@@ -42,11 +42,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadResponseAsync<KurulumSurumListResponse>(response, cancellationToken);
     }
 
-    public async Task<ApiResponse<LegacySyncStatusResponse>> GetLegacySyncStatusAsync(CancellationToken cancellationToken = default)
-    {
-        var response = await SendAsync(System.Net.Http.HttpMethod.Get, Routes.StringTable.CachedString172(), cancellationToken);
-        return await ReadResponseAsync<LegacySyncStatusResponse>(response, cancellationToken);
-    }
 
     public async Task<ApiResponse<AyarListeResponse>> GetAyarListeAsync(int istemciNo, CancellationToken cancellationToken = default)
     {
@@ -56,11 +51,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadResponseAsync<AyarListeResponse>(response, cancellationToken);
     }
 
-    public async Task<ApiResponse<IstemciDetailResponse>> GetIstemciByIdAsync(int id, CancellationToken cancellationToken = default)
-    {
-        var response = await SendAsync(System.Net.Http.HttpMethod.Get, $"{Routes.StringTable.CachedString95()}{id}", cancellationToken);
-        return await ReadResponseAsync<IstemciDetailResponse>(response, cancellationToken);
-    }
 
     public async Task<ApiResponse<IstemciListeResponse>> GetIstemciListAsync(IstemciListeRequest? request = null, CancellationToken cancellationToken = default)
     {
@@ -72,30 +62,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadResponseAsync<IstemciListeResponse>(response, cancellationToken);
     }
 
-    /// <summary>
-    /// The response body is read as a bare list of integers, not as a wrapper response type.
-    /// </summary>
-    public async Task<ApiResponse<IReadOnlyList<int>>> GetIlacFirmaTavsiyeSecimIdsAsync(IlacFirmaTavsiyeSecimIdsRequest? request = null, CancellationToken cancellationToken = default)
-    {
-        var json = JsonSerializer.Serialize(request ?? new IlacFirmaTavsiyeSecimIdsRequest());
-        var content = new StringContent(json, Encoding.UTF8, Routes.StringTable.CachedString19());
-        var response = await SendAsync(System.Net.Http.HttpMethod.Post, Routes.StringTable.CachedString165(), cancellationToken, content);
-        return await ReadResponseAsync<IReadOnlyList<int>>(response, cancellationToken);
-    }
 
-    public async Task<ApiResponse<IlacListeResponse>> GetIlacListeAsync(IlacListeRequest? request = null, CancellationToken cancellationToken = default)
-    {
-        var json = JsonSerializer.Serialize(request ?? new IlacListeRequest());
-        var content = new StringContent(json, Encoding.UTF8, Routes.StringTable.CachedString19());
-        var response = await SendAsync(System.Net.Http.HttpMethod.Post, Routes.StringTable.CachedString166(), cancellationToken, content);
-        return await ReadResponseAsync<IlacListeResponse>(response, cancellationToken);
-    }
 
-    public async Task<ApiResponse<IlacFirmaTavsiyeListeResponse>> GetIlacFirmaTavsiyeListeAsync(IlacFirmaTavsiyeListeRequest? request = null, CancellationToken cancellationToken = default)
-    {
-        var json = JsonSerializer.Serialize(request ?? new IlacFirmaTavsiyeListeRequest());
-        var content = new StringContent(json, Encoding.UTF8, Routes.StringTable.CachedString19());
-        var response = await SendAsync(System.Net.Http.HttpMethod.Post, Routes.StringTable.CachedString164(), cancellationToken, content);
-        return await ReadResponseAsync<IlacFirmaTavsiyeListeResponse>(response, cancellationToken);
-    }
 }

@@ -7,7 +7,6 @@ using System.Text;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
-using BRIVETIX.Shared.Configuration;
 using BRIVETIX.Shared.Models;
 using Microsoft.Extensions.Options;
 using BRIVETIX.Shared.Models.Responses;

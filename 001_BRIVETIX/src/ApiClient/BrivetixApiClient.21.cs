@@ -14,13 +14,6 @@ namespace BRIVETIX.ApiClient;
 
 public partial class BrivetixApiClient : IBrivetixApiClient
 {
-    public async Task<ApiResponse<RedisKeyDetailResponse>> GetRedisKeyDetailAsync(string key, CancellationToken cancellationToken = default)
-    {
-        // The key is escaped so characters such as '/', '?' or spaces stay inside one path segment
-        // instead of changing the route.
-        var resp = await SendAsync(HttpMethod.Get, Routes.StringTable.CachedString99() + Uri.EscapeDataString(key), cancellationToken);
-        return await ReadApiResponseAsync<RedisKeyDetailResponse>(resp, cancellationToken);
-    }
 
     public async Task<ApiResponse<RedisKeyListeResponse>> GetRedisKeyListeAsync(
         int page,
@@ -66,25 +59,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadApiResponseAsync<PermissionsResponse>(resp, cancellationToken);
     }
 
-    public async Task<ApiResponse<IReadOnlyList<RoleListItemResponse>>> GetRolesAsync(CancellationToken cancellationToken = default)
-    {
-        var resp = await SendAsync(HttpMethod.Get, Routes.StringTable.CachedString196(), cancellationToken);
-        return await ReadApiResponseAsync<IReadOnlyList<RoleListItemResponse>>(resp, cancellationToken);
-    }
 
-    private async Task<ApiResponse<TResponse>> ExecuteGetByIdRequest<TResponse>(string basePath, int id, CancellationToken cancellationToken)
-    {
-        var resp = await SendAsync(HttpMethod.Get, $"{basePath}{Routes.StringTable.CachedString18()}{id}", cancellationToken);
-        return await ReadApiResponseAsync<TResponse>(resp, cancellationToken);
-    }
 
-    private async Task<ApiResponse<TResponse>> ExecuteListRequest<TResponse, TRequest>(string basePath, TRequest request, CancellationToken cancellationToken)
-        where TRequest : new()
-    {
-        // The new() constraint lets a missing request fall back to a default instance, as in
-        // ReklamlarListeAsync.
-        var body = new StringContent(JsonSerializer.Serialize(request ?? new TRequest()), Encoding.UTF8, Routes.StringTable.CachedString19());
-        var resp = await SendAsync(HttpMethod.Post, basePath + Routes.StringTable.CachedString197(), cancellationToken, body);
-        return await ReadApiResponseAsync<TResponse>(resp, cancellationToken);
-    }
 }

@@ -54,12 +54,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadResultAsync<UserPermissionsDetailResponse>(httpResponse, cancellationToken);
     }
 
-    /// <summary>Tüm kullanıcıları listeler.</summary>
-    public async Task<ApiResponse<IReadOnlyList<UserListItemResponse>>> GetUsersAsync(CancellationToken cancellationToken = default)
-    {
-        var httpResponse = await SendAsync(HttpMethod.Get, BrivetixApiRoutes.Users, cancellationToken);
-        return await ReadResultAsync<IReadOnlyList<UserListItemResponse>>(httpResponse, cancellationToken);
-    }
 
     /// <summary>Uygulama güncelleme listesi.</summary>
     public async Task<ApiResponse<UygulamaGuncellemeListeResponse>> PostUygulamaGuncellemeListeAsync(UygulamaGuncellemeListeRequest? request, CancellationToken cancellationToken = default)

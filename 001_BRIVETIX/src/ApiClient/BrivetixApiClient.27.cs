@@ -19,20 +19,6 @@ namespace BRIVETIX.ApiClient
             return await ReadApiResponseAsync<RedisBaglantiTestResponse>(response, cancellationToken);
         }
 
-        public async Task<ApiResponse<bool>> ReorderEgitimVideolariAsync(
-            ReorderEgitimVideolariRequest request,
-            CancellationToken cancellationToken = default)
-        {
-            // A null request is replaced by an empty one, so the body is always a JSON object. The
-            // other methods serialize whatever they are given, so a null there is sent as null.
-            var content = new StringContent(
-                JsonSerializer.Serialize(request ?? new ReorderEgitimVideolariRequest(), JsonOptions),
-                Encoding.UTF8,
-                CachedString19());
-
-            var response = await SendAsync(HttpMethod.Post, CachedString241(), cancellationToken, content);
-            return await ReadApiResponseAsync<bool>(response, cancellationToken);
-        }
 
         public async Task<ApiResponse<bool>> ClientAyarKaydetAsync(
             ClientAyarRequest request,

@@ -112,19 +112,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
 
     #region Generic
 
-    /// <summary>
-    /// Verilen taban yol ve kimlik için genel güncelleme isteği gönderir.
-    /// </summary>
-    private async Task<ApiResponse<bool>> ExecuteUpdateRequest<TRequest>(string basePath, int id, TRequest request, CancellationToken cancellationToken) where TRequest : new()
-    {
-        // A null request is replaced by a new TRequest, which the new() constraint allows, so the
-        // PUT body is always a serialized object with default values and never the literal null.
-        var content = new StringContent(JsonSerializer.Serialize(request ?? new TRequest()), Encoding.UTF8, Routes.StringTable.CachedString19());
-        // The table separator is placed between basePath and id, so basePath itself should not end
-        // with it.
-        var response = await SendAsync(HttpMethod.Put, $"{basePath}{Routes.StringTable.CachedString18()}{id}", cancellationToken, content);
-        return await ReadApiResponseAsync<bool>(response, cancellationToken);
-    }
 
     #endregion
 }

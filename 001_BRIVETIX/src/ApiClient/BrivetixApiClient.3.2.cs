@@ -10,19 +10,6 @@ using System.Text.Json;
 
 public partial class BrivetixApiClient
 {
-    private async Task<ApiResponse<FirmaDetailResponse>> CreateFirmaAsync(
-        CreateFirmaRequest request,
-        CancellationToken cancellationToken = default)
-    {
-        // A null request becomes a default-constructed one, so an object body is posted rather
-        // than the literal null.
-        var body = request ?? new CreateFirmaRequest();
-        // Uses serializer defaults rather than JsonOptions, so property naming can differ from
-        // calls that pass JsonOptions.
-        var content = new StringContent(JsonSerializer.Serialize(body), Encoding.UTF8, Resources.StringTable.CachedString19());
-        var response = await SendAsync(HttpMethod.Post, Resources.StringTable.CachedString74(), cancellationToken, content);
-        return await ReadApiResponseAsync<FirmaDetailResponse>(response, cancellationToken);
-    }
 
     private async Task<ApiResponse<FirmaLisansDetailResponse>> CreateFirmaLicenseAsync(
         CreateFirmaLisansRequest request,

@@ -107,11 +107,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadResponseAsync<bool>(response, cancellationToken);
     }
 
-    public async Task<ApiResponse<bool>> DeleteIlacAsync(int id, CancellationToken cancellationToken = default)
-    {
-        using var response = await _httpClient.DeleteAsync($"{ApiBasePath}/ilaclisteleri/{id}", cancellationToken);
-        return await ReadResponseAsync<bool>(response, cancellationToken);
-    }
     #endregion
 
     #region IlacFirmaTavsiyeleri API İşlemleri
@@ -139,11 +134,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadResponseAsync<bool>(response, cancellationToken);
     }
 
-    public async Task<ApiResponse<bool>> DeleteIlacFirmaTavsiyeAsync(int id, CancellationToken cancellationToken = default)
-    {
-        using var response = await _httpClient.DeleteAsync($"{ApiBasePath}/ilacfirmatavsiyeleri/{id}", cancellationToken);
-        return await ReadResponseAsync<bool>(response, cancellationToken);
-    }
 
     /// <summary>
     /// Bulk delete is sent as a POST to "toplu-sil" with the selection in the body; the result is

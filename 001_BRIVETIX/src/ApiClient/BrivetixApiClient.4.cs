@@ -3,7 +3,6 @@ using System.Net.Http.Json;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using BRIVETIX.Shared.Models;
-using BRIVETIX.Shared.Models.Constants;
 using BRIVETIX.Shared.Models.Requests;
 using BRIVETIX.Shared.Models.Responses;
 using BRIVETIX.ApiClient.Constants;

@@ -55,13 +55,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadApiResponseAsync<UygulamaGuncellemeDetailResponse>(response, cancellationToken);
     }
 
-    public async Task<ApiResponse<bool>> UpdateUygulamaGuncellemeAsync(int id, CreateUygulamaGuncellemeRequest request, CancellationToken cancellationToken = default)
-    {
-        // Update and delete use the by-id route and read back only a bool success flag, not the
-        // updated record.
-        var response = await SendAsync(HttpMethod.Put, BrivetixApiRoutes.BrivetixIlaclar.UygulamaGuncellemeById(id), cancellationToken, JsonContent.Create(request));
-        return await ReadApiResponseAsync<bool>(response, cancellationToken);
-    }
 
     public async Task<ApiResponse<bool>> DeleteUygulamaGuncellemeAsync(int id, CancellationToken cancellationToken = default)
     {

@@ -92,10 +92,6 @@ namespace BRIVETIX.ApiClient
             return PostWithEnvelopeAsync<bool>($"LisansYenilemePaketGuncelle/{id}", request, cancellationToken);
         }
 
-        public Task<Shared.Models.ApiResponse<bool>> DeleteLisansYenilemePaketAsync(int id, CancellationToken cancellationToken = default)
-        {
-            return PostWithEnvelopeAsync<bool>($"LisansYenilemePaketSil/{id}", new { }, cancellationToken);
-        }
 
         public Task<Shared.Models.ApiResponse<EgitimVideoListeResponse>> GetEgitimVideoListeAsync(EgitimVideoListeRequest request, CancellationToken cancellationToken = default)
         {
@@ -170,10 +166,6 @@ namespace BRIVETIX.ApiClient
                 cancellationToken);
         }
 
-        public Task<Shared.Models.ApiResponse<LisansHavaleSiparisDetailResponse>> DeleteLisansSiparisBelgeAsync(int id, CancellationToken cancellationToken = default)
-        {
-            return PostWithEnvelopeAsync<LisansHavaleSiparisDetailResponse>($"LisansSiparisBelgeSil/{id}", new { }, cancellationToken);
-        }
 
         public Task<Shared.Models.ApiResponse<LisansHavaleSiparisDetailResponse>> OnaylaLisansSiparisAsync(int id, CancellationToken cancellationToken = default)
         {

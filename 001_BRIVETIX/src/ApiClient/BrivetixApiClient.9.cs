@@ -99,14 +99,4 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadApiResponseAsync<UserDetailResponse>(response, cancellationToken);
     }
 
-    private async Task<ApiResponse<TResponse>> ExecuteCreateRequest<TResponse, TRequest>(string basePath, TRequest request, CancellationToken cancellationToken) where TRequest : new()
-    {
-        var content = new StringContent(
-            JsonSerializer.Serialize(request ?? new TRequest()),
-            Encoding.UTF8,
-            "application/json");
-
-        var response = await SendAsync(HttpMethod.Post, basePath, cancellationToken, content);
-        return await ReadApiResponseAsync<TResponse>(response, cancellationToken);
-    }
 }

@@ -8,17 +8,6 @@ namespace BRIVETIX.ApiClient;
 
 public partial class BrivetixApiClient
 {
-    /// <summary>
-    /// Firma şubesini siler.
-    /// </summary>
-    public async Task<ApiResponse<bool>> DeleteFirmaSubeAsync(int id, CancellationToken cancellationToken = default)
-    {
-        // Only the base URL is used, giving url/id. The id is sent as given, with no range check,
-        // so zero or a negative value still goes to the service.
-        var (url, _) = YetkiGroupEndpoints.FirmaSubeler.Delete;
-        var response = await SendAsync(HttpMethod.Delete, $"{url}/{id}", cancellationToken, null);
-        return await ReadApiResponseAsync<bool>(response, cancellationToken);
-    }
 
     /// <summary>
     /// İlacı siler.
@@ -56,15 +45,6 @@ public partial class BrivetixApiClient
         return await ReadApiResponseAsync<int>(response, cancellationToken);
     }
 
-    /// <summary>
-    /// İstemciyi siler.
-    /// </summary>
-    public async Task<ApiResponse<bool>> DeleteIstemciAsync(int id, CancellationToken cancellationToken = default)
-    {
-        var (url, _) = YetkiGroupEndpoints.Istemciler.Delete;
-        var response = await SendAsync(HttpMethod.Delete, $"{url}/{id}", cancellationToken, null);
-        return await ReadApiResponseAsync<bool>(response, cancellationToken);
-    }
 
     /// <summary>
     /// Lisans siparişine ait belgeyi siler ve güncel sipariş detayını döner.

@@ -72,28 +72,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     // Authentication
     // ============================================
 
-    /// <summary>
-    /// Panel kullanıcısı giriş işlemi.
-    /// </summary>
-    public async Task<ApiResponse<LoginResponse>> LoginAsync(
-        string username,
-        string password,
-        bool rememberMe = false,
-        CancellationToken cancellationToken = default)
-    {
-        var request = new LoginRequest
-        {
-            Username = username,
-            Password = password,
-            RememberMe = rememberMe
-        };
-
-        // Credentials go in the JSON body, never in the URL.
-        return await PostAsync<LoginRequest, LoginResponse>(
-            ApiRoutes.AuthLoginPath,
-            request,
-            cancellationToken);
-    }
 
     /// <summary>
     /// JWT token'ın geçerliliğini kontrol eder.
@@ -227,17 +205,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
             cancellationToken);
     }
 
-    public async Task<ApiResponse<bool>> UpdateUserPermissionsAsync(
-        int userId,
-        IReadOnlyList<UserPermissionItem> permissions,
-        CancellationToken cancellationToken = default)
-    {
-        // The whole list goes in a single PUT body, and an empty list is still sent.
-        return await PutAsync<IReadOnlyList<UserPermissionItem>, bool>(
-            $"{BuildUserUrl(userId)}/permissions",
-            permissions,
-            cancellationToken);
-    }
 
     public async Task<ApiResponse<IReadOnlyList<PermissionCatalogItemResponse>>> GetPermissionCatalogAsync(
         CancellationToken cancellationToken = default)

@@ -1,0 +1,5 @@
+namespace BRIVETIX.Shared.Models.Requests;
+
+public sealed class CreateUygulamaYoluRequest
+{
+}

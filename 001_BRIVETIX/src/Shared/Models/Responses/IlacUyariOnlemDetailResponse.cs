@@ -1,0 +1,5 @@
+namespace BRIVETIX.Shared.Models.Responses;
+
+public sealed class IlacUyariOnlemDetailResponse
+{
+}
