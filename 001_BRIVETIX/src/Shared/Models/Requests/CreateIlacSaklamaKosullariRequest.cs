@@ -1,5 +1,10 @@
 namespace BRIVETIX.Shared.Models.Requests;
 
+/// <summary>
+/// İlaç saklama koşulları oluşturma/güncelleme request'i
+/// </summary>
 public sealed class CreateIlacSaklamaKosullariRequest
 {
+    public string IlacKodu { get; set; } = null!;
+    public string? Aciklama { get; set; }
 }

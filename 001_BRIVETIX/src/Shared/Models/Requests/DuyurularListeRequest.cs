@@ -1,5 +1,14 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class DuyurularListeRequest
+/// <summary>
+/// Duyurular liste için pagination request
+/// </summary>
+public sealed class DuyurularListeRequest : PaginatedRequest
 {
+    /// <summary>
+    /// Serbest metin araması (başlık, içerik)
+    /// </summary>
+    public string? Search { get; set; }
 }

@@ -1,5 +1,14 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class EgitimVideoListeRequest
+/// <summary>
+/// Eğitim videoları liste için pagination request
+/// </summary>
+public sealed class EgitimVideoListeRequest : PaginatedRequest
 {
+    /// <summary>
+    /// Serbest metin araması (başlık, açıklama)
+    /// </summary>
+    public string? Search { get; set; }
 }

@@ -1,5 +1,12 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class FirmaListeRequest
+/// <summary>
+/// Firma liste için pagination request'i
+/// </summary>
+public sealed class FirmaListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
+    public int? IlNo { get; set; }
 }

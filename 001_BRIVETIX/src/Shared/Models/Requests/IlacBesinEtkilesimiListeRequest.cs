@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class IlacBesinEtkilesimiListeRequest
+/// <summary>
+/// İlaç-besin etkileşimi liste için pagination request
+/// </summary>
+public sealed class IlacBesinEtkilesimiListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class IlacFirmaListeRequest
+/// <summary>
+/// İlaç firması liste için pagination request
+/// </summary>
+public sealed class IlacFirmaListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

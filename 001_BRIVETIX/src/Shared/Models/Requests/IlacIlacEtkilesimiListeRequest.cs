@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class IlacIlacEtkilesimiListeRequest
+/// <summary>
+/// İlaç-ilaç etkileşimi liste için pagination request
+/// </summary>
+public sealed class IlacIlacEtkilesimiListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class IlacKesinlikleKullanilmamaListeRequest
+/// <summary>
+/// İlacın kesinlikle kullanılmaması gereken durum liste için pagination request
+/// </summary>
+public sealed class IlacKesinlikleKullanilmamaListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

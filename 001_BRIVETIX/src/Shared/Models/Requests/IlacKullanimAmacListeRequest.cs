@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class IlacKullanimAmacListeRequest
+/// <summary>
+/// İlaç kullanım amacı liste için pagination request
+/// </summary>
+public sealed class IlacKullanimAmacListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class IlacKullanimSekilListeRequest
+/// <summary>
+/// İlaç kullanım şekli liste için pagination request
+/// </summary>
+public sealed class IlacKullanimSekilListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class IlacListeRequest
+/// <summary>
+/// İlaç liste için pagination request
+/// </summary>
+public sealed class IlacListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class IlacSaklamaKosullariListeRequest
+/// <summary>
+/// İlaç saklama koşulları liste için pagination request
+/// </summary>
+public sealed class IlacSaklamaKosullariListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

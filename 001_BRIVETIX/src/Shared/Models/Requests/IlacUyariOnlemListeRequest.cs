@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class IlacUyariOnlemListeRequest
+/// <summary>
+/// İlaç uyarı ve önlem liste için pagination request
+/// </summary>
+public sealed class IlacUyariOnlemListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class IlacYanEtkiListeRequest
+/// <summary>
+/// İlaç yan etkisi liste için pagination request
+/// </summary>
+public sealed class IlacYanEtkiListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

@@ -1,5 +1,12 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class IstemciListeRequest
+/// <summary>
+/// İstemci liste için pagination request'i
+/// </summary>
+public sealed class IstemciListeRequest : PaginatedRequest
 {
+    public int? FirmaNo { get; set; }
+    public string? Search { get; set; }
 }

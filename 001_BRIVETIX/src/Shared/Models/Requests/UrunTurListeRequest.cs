@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class UrunTurListeRequest
+/// <summary>
+/// Ürün türü liste için pagination request
+/// </summary>
+public sealed class UrunTurListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class UygulamaYoluListeRequest
+/// <summary>
+/// Uygulama yolu liste için pagination request
+/// </summary>
+public sealed class UygulamaYoluListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class YaslilardaKullanimTurListeRequest
+/// <summary>
+/// YaslilardaKullanimTurKodu liste için pagination request
+/// </summary>
+public sealed class YaslilardaKullanimTurListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

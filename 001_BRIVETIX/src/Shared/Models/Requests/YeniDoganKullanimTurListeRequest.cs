@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class YeniDoganKullanimTurListeRequest
+/// <summary>
+/// YeniDoganKullanimTurKodu liste için pagination request
+/// </summary>
+public sealed class YeniDoganKullanimTurListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

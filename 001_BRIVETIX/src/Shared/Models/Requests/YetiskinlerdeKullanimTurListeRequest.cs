@@ -1,5 +1,11 @@
+using BRIVETIX.Shared.Models.Requests.Pagination;
+
 namespace BRIVETIX.Shared.Models.Requests;
 
-public sealed class YetiskinlerdeKullanimTurListeRequest
+/// <summary>
+/// YetiskinlerdeKullanimTurKodu liste için pagination request
+/// </summary>
+public sealed class YetiskinlerdeKullanimTurListeRequest : PaginatedRequest
 {
+    public string? Search { get; set; }
 }

@@ -1,5 +1,27 @@
 namespace BRIVETIX.Shared.Models.Responses;
 
+/// <summary>
+/// Client reçete detay response'u
+/// </summary>
 public sealed class ClientReceteDetayResponse
 {
+    public int ReceteNo { get; set; }
+    public string IstemciAnahtar { get; set; } = string.Empty;
+    public string? EReceteNumara { get; set; }
+    public string? TcKimlik { get; set; }
+    public string? HastaAdSoyad { get; set; }
+    public string? DoktorAdSoyad { get; set; }
+    public DateTime Tarih { get; set; }
+    public decimal ToplamTutar { get; set; }
+    public List<ClientReceteIlacItem> Ilaclar { get; set; } = [];
+
+    /// <summary>
+    /// Reçetedeki bir ilaç satırı
+    /// </summary>
+    public sealed class ClientReceteIlacItem
+    {
+        public string Barkod { get; set; } = string.Empty;
+        public string IlacAdi { get; set; } = string.Empty;
+        public int Adet { get; set; }
+    }
 }

@@ -1,5 +1,12 @@
 namespace BRIVETIX.Shared.Models.Responses;
 
+/// <summary>
+/// İlaç-besin etkileşimi detay response'u
+/// Tüm detaylı bilgileri içerir - liste dışı işlemler için
+/// </summary>
 public sealed class IlacBesinEtkilesimiDetailResponse
 {
+    public int Id { get; set; }
+    public string IlacKodu { get; set; } = null!;
+    public string? Aciklama { get; set; }
 }

@@ -1,5 +1,12 @@
 namespace BRIVETIX.Shared.Models.Responses;
 
+/// <summary>
+/// İlacın kesinlikle kullanılmaması gereken durum detay response'u
+/// Tüm detaylı bilgileri içerir - liste dışı işlemler için
+/// </summary>
 public sealed class IlacKesinlikleKullanilmamaDetailResponse
 {
+    public int Id { get; set; }
+    public string IlacKodu { get; set; } = null!;
+    public string? Aciklama { get; set; }
 }

@@ -1,5 +1,12 @@
 namespace BRIVETIX.Shared.Models.Responses;
 
+/// <summary>
+/// Reçete türü detay response'u
+/// Tüm detaylı bilgileri içerir - liste dışı işlemler için
+/// </summary>
 public sealed class ReceteTurDetailResponse
 {
+    public int Id { get; set; }
+    public string Kod { get; set; } = null!;
+    public string Ad { get; set; } = null!;
 }

@@ -1,5 +1,12 @@
 namespace BRIVETIX.Shared.Models.Responses;
 
+/// <summary>
+/// YaslilardaKullanimTurKodu detay response'u
+/// Tüm detaylı bilgileri içerir - liste dışı işlemler için
+/// </summary>
 public sealed class YaslilardaKullanimTurDetailResponse
 {
+    public int Id { get; set; }
+    public string YaslilardaKullanimTurKodu { get; set; } = null!;
+    public string Turu { get; set; } = null!;
 }
