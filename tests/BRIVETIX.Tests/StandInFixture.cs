@@ -31,5 +31,5 @@ public class StandInFixture : IAsyncLifetime
     }
 
     /// <summary>A client made the way a caller makes one.</summary>
-    public BrivetixApiClient Client() => (BrivetixApiClient)BrivetixApiClientFactory.Create(BaseUrl);
+    public IBrivetixApiClient Client() => BrivetixApiClientFactory.Create(BaseUrl);
 }
