@@ -1,4 +1,5 @@
 // Stand-in for the BRIVETIX back end: the in-memory store of JSON records and the cache map.
+using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 
@@ -83,7 +84,9 @@ public sealed class Store
     }
 
     private void Touch(string collection, JsonObject record) =>
-        Cache[$"{CachePrefix}{collection}:{Int(record, "id")}"] = record.ToJsonString();
+        Cache[$"{CachePrefix}{collection}:{Int(record, "id")}"] = record.ToJsonString(CacheJson);
+
+    private static readonly JsonSerializerOptions CacheJson = new() { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 
     public static int? Int(JsonObject? o, string key) => o?[key] switch
     {
