@@ -2,6 +2,7 @@
 using System.Security.Cryptography;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Text.Json.Serialization;
 using App.Requests;
 using BRIVETIX.Shared.Security;
 
@@ -9,7 +10,7 @@ namespace BrivetixApi;
 
 public sealed partial class StandIn
 {
-    private static readonly JsonSerializerOptions Json = new(JsonSerializerDefaults.Web);
+    private static readonly JsonSerializerOptions Json = new(JsonSerializerDefaults.Web) { DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull };
     private readonly Store _store;
     private readonly IConfiguration _config;
     private readonly WebApplication _app;

@@ -24,7 +24,7 @@ public class StandInFixture : IAsyncLifetime
         await _app.StartAsync();
     }
 
-    public async Task DisposeAsync()
+    public virtual async Task DisposeAsync()
     {
         if (_app != null)
             await _app.DisposeAsync();
