@@ -3,9 +3,6 @@ namespace BRIVETIX.Shared.Security;
 /// <summary>İstek gövdesi şifreleme ayarının anlık görüntüsü (<c>RequestEncryption</c> bölümü).</summary>
 public class RequestEncryptionRuntimeSettings
 {
-    /// <summary>Açıksa şifreli gövdeler çözülür.</summary>
-    public bool Enabled { get; set; }
-
     /// <summary>İstemci ile paylaşılan anahtar metni.</summary>
     public string? Key { get; set; }
 }
