@@ -27,11 +27,11 @@ public sealed partial class StandIn
         _app.MapPost("ClientHesapIller", () => Env(Arr(Iller.Select(i => Obj(("no", i.GetValue<int>("No")), ("ad", i["Ad"]))))));
         _app.MapPost("ClientHesapIlceler/{ilNo:int}", (int ilNo) => Env(Ilceler(ilNo)));
         _app.MapPost("ClientProfilFotosuYukle/{istemciAnahtar}", async (string istemciAnahtar, HttpRequest r) =>
-            await ProfilFoto(istemciAnahtar, await FormFile(r, "fotograf")));
+            ProfilFoto(istemciAnahtar, await FormFile(r, "fotograf")));
         _app.MapPost(GlobalConstants.Endpoints.ClientProfilesUploadPhoto, async (HttpRequest r) =>
         {
             var form = await FormFile(r, GlobalConstants.MultipartFormData.File);
-            return await ProfilFoto((await r.ReadFormAsync())[GlobalConstants.MultipartFormData.IstemciAnahtar].ToString(), form);
+            return ProfilFoto((await r.ReadFormAsync())[GlobalConstants.MultipartFormData.IstemciAnahtar].ToString(), form);
         });
         _app.MapGet($"{GlobalConstants.Endpoints.ClientProfilesUploadPhoto}/{{istemciAnahtar}}", (string istemciAnahtar) =>
         {
@@ -177,15 +177,15 @@ public sealed partial class StandIn
     private JsonArray Ilceler(int ilNo) => Arr(Iller.Where(i => i.GetValue<int>("No") == ilNo)
         .SelectMany(i => i.GetSection("Ilceler").GetChildren()).Select(c => Obj(("no", c.GetValue<int>("No")), ("ad", c["Ad"]))));
 
-    private Task<IResult> ProfilFoto(string istemciAnahtar, (string Name, byte[] Bytes)? file)
+    private IResult ProfilFoto(string istemciAnahtar, (string Name, byte[] Bytes)? file)
     {
         if (IstemciByKey(istemciAnahtar) is not { } istemci)
-            return Task.FromResult(Missing("İstemci"));
+            return Missing("İstemci");
         if (file is not { } f || f.Bytes.Length == 0)
-            return Task.FromResult(Env(null, "Fotoğraf gönderilmedi.", false, 400));
+            return Env(null, "Fotoğraf gönderilmedi.", false, 400);
         lock (_files)
             _files[$"foto:{istemciAnahtar}"] = f;
-        return Task.FromResult(Env(Obj(("profilFotoUrl", Store.Str(Hesap(istemci), "profilFotoUrl")), ("boyut", f.Bytes.LongLength))));
+        return Env(Obj(("profilFotoUrl", Store.Str(Hesap(istemci), "profilFotoUrl")), ("boyut", f.Bytes.LongLength)));
     }
 
     private JsonObject? IlacByBarkod(string? barkod) => _store.All("ilac").FirstOrDefault(i => Store.Str(i, "barkod") == barkod);

@@ -78,15 +78,19 @@ public sealed partial class StandIn
         _app.MapDelete($"{basePath}/{{id:int}}", (int id) => _store.Remove(collection, id) ? Env(true) : Missing());
     }
 
+    /// <summary>The named fields of the body; with <paramref name="filledOnly"/> only those that are not null.</summary>
+    private static JsonObject Pick(JsonObject body, bool filledOnly, params string[] fields) =>
+        new(fields.Where(f => !filledOnly || body[f] != null).Select(f => KeyValuePair.Create(f, body[f]?.DeepClone())));
+
     private IResult SetBayi(JsonObject body, params string[] fields) =>
-        _store.Update("bayi", Store.Int(body, "id") ?? 0, new JsonObject(fields.Select(f => KeyValuePair.Create(f, body[f]?.DeepClone())))) != null
+        _store.Update("bayi", Store.Int(body, "id") ?? 0, Pick(body, false, fields)) != null
             ? Env(true) : Missing("Bayi");
 
     /// <summary>Applies the given non-null fields to the dealers listed (all dealers when the list is empty) and returns how many changed.</summary>
     private IResult SetBayiler(JsonObject body, params string[] fields)
     {
         var ids = Ints(body["firmaNoListesi"]);
-        var values = new JsonObject(fields.Where(f => body[f] != null).Select(f => KeyValuePair.Create(f, (JsonNode?)body[f]!.DeepClone())));
+        var values = Pick(body, true, fields);
         var changed = _store.All("bayi").Where(b => ids.Count == 0 || ids.Contains(Store.Int(b, "id") ?? 0))
             .Count(b => _store.Update("bayi", Store.Int(b, "id")!.Value, values) != null);
         return Env(changed);
@@ -191,8 +195,7 @@ public sealed partial class StandIn
         _app.MapPut($"{v}/{{firmaNo:int}}/firma-bilgi", async (int firmaNo, HttpRequest r) =>
         {
             var body = await Body(r);
-            var fields = new JsonObject(new[] { "telefon", "cepTelefon", "ePosta", "vergiNumarasi" }.Select(f => KeyValuePair.Create(f, body[f]?.DeepClone())));
-            return _store.Update("firma", firmaNo, fields) != null ? Env(true, "Firma bilgileri güncellendi.") : Missing("Firma");
+            return _store.Update("firma", firmaNo, Pick(body, false, "telefon", "cepTelefon", "ePosta", "vergiNumarasi")) != null ? Env(true, "Firma bilgileri güncellendi.") : Missing("Firma");
         });
     }
 
@@ -236,8 +239,7 @@ public sealed partial class StandIn
         _app.MapPost($"{f}/toplu-gonderim-ayarlari", async (HttpRequest r) =>
         {
             var body = await Body(r);
-            var fields = new JsonObject(new[] { "veriGonderebilir", "minSn", "maxSn" }.Where(k => body[k] != null)
-                .Select(k => KeyValuePair.Create(k, (JsonNode?)body[k]!.DeepClone())));
+            var fields = Pick(body, true, "veriGonderebilir", "minSn", "maxSn");
             if (DateTime.TryParse(Store.Str(body, "tarih"), out var tarih))
                 fields["receteTarihFiltresi"] = tarih;
             return Env(TopluFirma(Ints(body["firmaNos"]), fields));
