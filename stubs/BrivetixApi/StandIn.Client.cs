@@ -290,14 +290,25 @@ public sealed partial class StandIn
     // ----- J32: legacy data sync from the SQLite file named in the settings -----
 
     private JsonObject? _sonCalisma;
+    private CancellationTokenSource? _calismaIptal;
 
-    private Dictionary<string, long>? KaynakTablolari()
+    private SqliteConnection? Kaynak()
     {
         var path = Path.Combine(AppContext.BaseDirectory, _config["LegacySync:SourcePath"] ?? "legacy.db");
         if (!File.Exists(path))
             return null;
-        using var conn = new SqliteConnection($"Data Source={path};Mode=ReadOnly;Pooling=False");
+        var conn = new SqliteConnection($"Data Source={path};Mode=ReadOnly;Pooling=False");
         conn.Open();
+        return conn;
+    }
+
+    private static string Tablo(string name) => $"\"{name.Replace("\"", "\"\"")}\"";
+
+    private Dictionary<string, long>? KaynakTablolari()
+    {
+        using var conn = Kaynak();
+        if (conn == null)
+            return null;
         var tablolar = new List<string>();
         using (var cmd = conn.CreateCommand())
         {
@@ -309,7 +320,7 @@ public sealed partial class StandIn
         return tablolar.ToDictionary(t => t, t =>
         {
             using var cmd = conn.CreateCommand();
-            cmd.CommandText = $"SELECT COUNT(*) FROM \"{t.Replace("\"", "\"\"")}\";";
+            cmd.CommandText = $"SELECT COUNT(*) FROM {Tablo(t)};";
             return (long)cmd.ExecuteScalar()!;
         });
     }
@@ -339,16 +350,19 @@ public sealed partial class StandIn
             if (KaynakTablolari() is not { } tablolar)
                 return Env(null, "Eski veri kaynağı bulunamadı.", false);
             var runId = Guid.NewGuid();
+            var secilen = tablolar.Keys.Where(t => istenen.Count == 0 || istenen.Contains(t, StringComparer.OrdinalIgnoreCase)).ToList();
+            var calisma = Obj(("runId", runId), ("durum", "Calisiyor"), ("islenenTablo", 0), ("toplamTablo", secilen.Count),
+                ("baslamaTarihi", DateTime.UtcNow), ("bitisTarihi", null));
+            var iptal = new CancellationTokenSource();
             lock (_store.Gate)
-                _sonCalisma = Obj(("runId", runId), ("durum", "Calisiyor"), ("islenenTablo", 0),
-                    ("toplamTablo", tablolar.Keys.Count(t => istenen.Count == 0 || istenen.Contains(t, StringComparer.OrdinalIgnoreCase))),
-                    ("baslamaTarihi", DateTime.UtcNow), ("bitisTarihi", null));
+                (_sonCalisma, _calismaIptal) = (calisma, iptal);
+            _ = Task.Run(() => Aktar(calisma, secilen, iptal.Token));
             return Env(Obj(("runId", runId)));
         });
         _app.MapGet(BRIVETIX.ApiClient.Constants.ApiEndpoints.Legacy.SyncStatus, () =>
         {
             lock (_store.Gate)
-                return Env(_sonCalisma ?? Obj(("durum", "Yok")));
+                return Env(_sonCalisma?.DeepClone() ?? Obj(("durum", "Yok")));
         });
         _app.MapPost("legacy-sync/cancel", (Guid runId) =>
         {
@@ -356,10 +370,44 @@ public sealed partial class StandIn
             {
                 if (_sonCalisma == null || Store.Str(_sonCalisma, "runId") != runId.ToString())
                     return Missing("Çalışma");
-                _sonCalisma["durum"] = "IptalEdildi";
-                _sonCalisma["bitisTarihi"] = DateTime.UtcNow;
-                return Env(_sonCalisma);
+                if (Store.Str(_sonCalisma, "durum") == "Calisiyor")
+                {
+                    _calismaIptal!.Cancel();
+                    _sonCalisma["durum"] = "IptalEdildi";
+                    _sonCalisma["bitisTarihi"] = DateTime.UtcNow;
+                }
+                return Env(_sonCalisma.DeepClone());
             }
         });
+    }
+
+    /// <summary>Reads each chosen table of the source into a collection of its own, counting the tables done, until cancelled.</summary>
+    private void Aktar(JsonObject calisma, List<string> tablolar, CancellationToken iptal)
+    {
+        using var conn = Kaynak()!;
+        foreach (var tablo in tablolar)
+        {
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = $"SELECT * FROM {Tablo(tablo)};";
+                using var reader = cmd.ExecuteReader();
+                while (!iptal.IsCancellationRequested && reader.Read())
+                    _store.Add($"legacy:{tablo}", Obj(Enumerable.Range(0, reader.FieldCount)
+                        .Select(i => (reader.GetName(i), reader.IsDBNull(i) ? null : reader.GetValue(i))).ToArray()));
+            }
+            lock (_store.Gate)
+            {
+                if (iptal.IsCancellationRequested)
+                    return;
+                calisma["islenenTablo"] = Store.Int(calisma, "islenenTablo") + 1;
+            }
+        }
+        lock (_store.Gate)
+        {
+            if (iptal.IsCancellationRequested)
+                return;
+            calisma["durum"] = "Tamamlandi";
+            calisma["bitisTarihi"] = DateTime.UtcNow;
+        }
     }
 }

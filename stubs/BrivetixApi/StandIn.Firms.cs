@@ -32,7 +32,7 @@ public sealed partial class StandIn
         MapFlatCrud("api/v1/Istemci", "istemci");
         MapFlatCrud("api/v1/FirmaLisans", "firmaLisans");
         _app.MapGet("api/v1/Ayarlar/istemci/{no:int}", (int no) =>
-            _store.Get("istemci", no) == null ? Flat(null) : Flat(AyarListe($"istemci:{no}")));
+            _store.Get("istemci", no) == null ? Flat(null) : Flat(AyarListe($"istemci:{no}", "Sanallastirma")));
         _app.MapPut("api/v1/Ayarlar/istemci/{no:int}", async (int no, HttpRequest r) =>
             _store.Get("istemci", no) == null ? Missing("İstemci") : Env(SaveAyarlar($"istemci:{no}", (await Body(r))["ayarlar"]) >= 0));
 
@@ -96,7 +96,8 @@ public sealed partial class StandIn
         return Env(changed);
     }
 
-    private JsonObject AyarListe(string owner)
+    /// <summary>The defaults of the settings (of <paramref name="kategori"/> alone when given) with the owner's own values over them.</summary>
+    private JsonObject AyarListe(string owner, string? kategori = null)
     {
         Dictionary<string, string?> own;
         lock (_ayarlar)
@@ -104,8 +105,10 @@ public sealed partial class StandIn
         var tanimlar = _config.GetSection("AyarTanimlari").GetChildren().Select(c => (Anahtar: c["Anahtar"]!, Deger: c["Deger"], Kategori: c["Kategori"])).ToList();
         lock (_ayarTanimlari)
             tanimlar.AddRange(_ayarTanimlari);
+        if (kategori != null)
+            tanimlar.RemoveAll(t => t.Kategori != kategori);
         var ayarlar = tanimlar.Select(t => Obj(("anahtar", t.Anahtar), ("deger", own.TryGetValue(t.Anahtar, out var v) ? v : t.Deger), ("kategori", t.Kategori)))
-            .Concat(own.Where(o => tanimlar.All(t => t.Anahtar != o.Key)).Select(o => Obj(("anahtar", o.Key), ("deger", o.Value), ("kategori", null))));
+            .Concat(own.Where(o => kategori == null && tanimlar.All(t => t.Anahtar != o.Key)).Select(o => Obj(("anahtar", o.Key), ("deger", o.Value), ("kategori", null))));
         return Obj(("ayarlar", Arr(ayarlar)));
     }
 

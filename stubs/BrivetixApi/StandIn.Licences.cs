@@ -2,8 +2,10 @@
 // paid by bank transfer (J21 to J23). An order starts unpaid and changes only through approve or reject.
 using System.Globalization;
 using System.IO.Compression;
-using System.Text;
 using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
+using Microsoft.AspNetCore.StaticFiles;
+using MiniExcelLibs;
 using BRIVETIX.ApiClient;
 using BRIVETIX.Shared.Models;
 
@@ -129,6 +131,13 @@ public sealed partial class StandIn
                 _files[$"siparis:{id}"] = file;
             return Env(_store.Update("siparis", id, Obj(("belgeDosyaAdi", file.Name))));
         });
+        _app.MapGet("LisansSiparisBelgeIndir/{id:int}", (int id) =>
+        {
+            lock (_files)
+                return _files.TryGetValue($"siparis:{id}", out var f)
+                    ? Results.File(f.Bytes, new FileExtensionContentTypeProvider().TryGetContentType(f.Name, out var type) ? type : "application/octet-stream", f.Name)
+                    : Missing("Belge");
+        });
         _app.MapDelete($"{GlobalConstants.Endpoints.LisansHavaleSiparisDetail}/{{id:int}}/belge", (int id) =>
         {
             lock (_files)
@@ -141,10 +150,25 @@ public sealed partial class StandIn
                 return Missing("Sipariş");
             if (await FormFile(r, GlobalConstants.MultipartFormData.File) is not { } file)
                 return Env(null, "Ekstre gönderilmedi.", false, 400);
+            List<object?[]> satirlar;
+            try
+            {
+                satirlar = MiniExcel.Query(new MemoryStream(file.Bytes), excelType: ExcelType.XLSX).Cast<IDictionary<string, object?>>()
+                    .Select(row => row.Values.ToArray()).ToList();
+            }
+            catch (Exception ex) when (ex is InvalidDataException or IOException or InvalidOperationException or NotSupportedException)
+            {
+                return Env(null, "Ekstre bir Excel dosyası değil.", false, 400);
+            }
+            // A row matches when it names the order's number as a whole number and a cell holds the amount,
+            // as a number or as text in one of the usual forms.
             var tutar = siparis["tutar"]!.GetValue<decimal>();
             var bicimler = new[] { tutar.ToString("0.00", CultureInfo.InvariantCulture), tutar.ToString("0.00", new CultureInfo("tr-TR")), tutar.ToString("N2", new CultureInfo("tr-TR")) };
-            var eslesen = Encoding.UTF8.GetString(file.Bytes).Split('\n').Select(l => l.Trim())
-                .Where(l => bicimler.Any(b => l.Contains(b)) && l.Contains(id.ToString())).ToList();
+            var siparisNo = new Regex($@"(?<!\d){id}(?!\d)");
+            var eslesen = satirlar.Select(cells => (Cells: cells, Text: cells.Select(c => c is IFormattable f ? f.ToString(null, CultureInfo.InvariantCulture) : c?.ToString()).ToArray()))
+                .Where(row => row.Text.Any(t => t != null && siparisNo.IsMatch(t))
+                              && row.Cells.Any(c => c is string t ? bicimler.Contains(t.Trim()) : c is double or decimal or int or long && Convert.ToDecimal(c) == tutar))
+                .Select(row => string.Join(";", row.Text)).ToList();
             var result = (JsonObject)siparis.DeepClone();
             result["eslesenSatirlar"] = Arr(eslesen.Select(l => (JsonNode)l));
             return Env(result, eslesen.Count > 0 ? $"{eslesen.Count} ekstre satırı siparişle eşleşti." : "Ekstrede siparişle eşleşen satır yok.");

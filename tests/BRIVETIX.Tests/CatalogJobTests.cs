@@ -86,13 +86,16 @@ public class CatalogJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     {
         var client = api.Client();
         await client.CreateAtcAsync(new CreateAtcRequest { AtcKod = "N02BE01", IlacAdi = "Parasetamol", KategoriAciklama = "Analjezik" });
-        Assert.Equal("N02BE01", Assert.Single((await client.GetAtcListeAsync(new AtcListeRequest())).Data!.Items).AtcKod);
+        var atc = Assert.Single((await client.GetAtcListeAsync(new AtcListeRequest())).Data!.Items);
+        Assert.True((await client.UpdateAtcAsync(atc.Id, new CreateAtcRequest { AtcKod = "N02BE01", IlacAdi = "Parol", KategoriAciklama = "Analjezik" })).Data);
+        Assert.Equal("Parol", (await client.GetAtcByIdAsync(atc.Id)).Data!.IlacAdi);
 
-        var dozAsim = (await client.CreateDozAsimAsync(new CreateDozAsimRequest { DozAsimKodu = "DA1", DozAsimaciklama = "Hafif" })).Data!;
-        Assert.True((await client.UpdateDozAsimAsync(dozAsim.Id, new CreateDozAsimRequest { DozAsimKodu = "DA1", DozAsimaciklama = "Ağır" })).Data);
-        Assert.Equal("Ağır", (await client.GetDozAsimByIdAsync(dozAsim.Id)).Data!.DozAsimaciklama);
-        Assert.True((await client.DeleteDozAsimAsync(dozAsim.Id)).Data);
-        Assert.Empty((await client.GetDozAsimListeAsync(new DozAsimListeRequest())).Data!.Items);
+        await client.CreateDozajTurAsync(new CreateDozajTurRequest { DozajTurKodu = "D1", Turu = "Tablet" });
+        var dozajTur = Assert.Single((await client.GetDozajTurListeAsync(new DozajTurListeRequest())).Data!.Items);
+        Assert.True((await client.UpdateDozajTurAsync(dozajTur.Id, new CreateDozajTurRequest { DozajTurKodu = "D1", Turu = "Şurup" })).Data);
+        Assert.Equal("Şurup", (await client.GetDozajTurByIdAsync(dozajTur.Id)).Data!.Turu);
+        Assert.True((await client.DeleteDozajTurAsync(dozajTur.Id)).Data);
+        Assert.Empty((await client.GetDozajTurListeAsync(new DozajTurListeRequest())).Data!.Items);
 
         var yanEtki = (await client.CreateIlacYanEtkiAsync(new CreateIlacYanEtkiRequest { IlacKodu = "8690001", Aciklama = "Baş dönmesi" })).Data!;
         Assert.Equal("Baş dönmesi", (await client.GetIlacYanEtkiByIdAsync(yanEtki.Id)).Data!.Aciklama);
@@ -100,7 +103,7 @@ public class CatalogJobTests(StandInFixture api) : IClassFixture<StandInFixture>
         Assert.True((await client.UpdateIlacUyariOnlemAsync(uyari.Id, new CreateIlacUyariOnlemRequest { IlacKodu = "8690001", Aciklama = "Tok karnına" })).Data);
         Assert.True((await client.DeleteIlacUyariOnlemAsync(uyari.Id)).Data);
         Assert.Equal(0, (await client.GetRafOmruListeAsync(new RafOmruListeRequest())).Data!.TotalCount);
-        Assert.True((await client.DeleteAtcAsync(1)).Data);
+        Assert.True((await client.DeleteAtcAsync(atc.Id)).Data);
         Assert.Empty((await client.GetAtcListeAsync(new AtcListeRequest())).Data!.Items);
     }
 }

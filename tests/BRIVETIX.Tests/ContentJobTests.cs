@@ -61,11 +61,11 @@ public class ContentJobTests(StandInFixture api) : IClassFixture<StandInFixture>
         Assert.True((await client.CancelBilgilendirmeOkunduAsync(firmaya.Id)).Data);
         Assert.False((await client.GetBilgilendirmeByIdAsync(firmaya.Id)).Data!.Okundu);
 
-        var clientNotices = (await client.GetClientBilgilendirmeListeAsync("bilgi-1"))!.Data!.Items;
-        Assert.Equal("Firmaya uyarı", Assert.Single(clientNotices).BilgilendirmeAciklama);
-        Assert.True((await client.MarkClientBilgilendirmeOkunduAsync(firmaya.Id, new ClientBilgilendirmeOkunduRequest { OkunduMu = true })).Data);
+        var notice = Assert.Single((await client.GetClientBilgilendirmeListeAsync("bilgi-1"))!.Data!.Items);
+        Assert.Equal("Firmaya uyarı", notice.BilgilendirmeAciklama);
+        Assert.True((await client.MarkClientBilgilendirmeOkunduAsync(notice.Id, new ClientBilgilendirmeOkunduRequest { OkunduMu = true })).Data);
         Assert.True(Assert.Single((await client.GetClientBilgilendirmeListeAsync("bilgi-1"))!.Data!.Items).OkunduMu);
-        Assert.True((await client.SetClientBilgilendirmeOkunduAsync(firmaya.Id, new ClientBilgilendirmeOkunduRequest { OkunduMu = false })).Data);
+        Assert.True((await client.SetClientBilgilendirmeOkunduAsync(notice.Id, new ClientBilgilendirmeOkunduRequest { OkunduMu = false })).Data);
         Assert.False((await client.GetBilgilendirmeByIdAsync(firmaya.Id)).Data!.Okundu);
 
         Assert.True((await client.DeleteBilgilendirmeAsync(baskasina.Id)).Data);

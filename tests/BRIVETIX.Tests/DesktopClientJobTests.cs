@@ -146,9 +146,12 @@ public class DesktopClientJobTests(DesktopClientFixture api) : IClassFixture<Des
 
             var runId = (await client.LegacySyncStartAsync(new LegacySyncStartRequest())).Data!.RunId;
             var durum = (await client.GetLegacySyncStatusAsync()).Data!;
-            Assert.Equal((runId, "Calisiyor", 2), (durum.RunId!.Value, durum.Durum, durum.ToplamTablo));
+            for (var i = 0; durum.Durum == "Calisiyor" && i < 100; i++, durum = (await client.GetLegacySyncStatusAsync()).Data!)
+                await Task.Delay(50);
+            Assert.Equal((runId, "Tamamlandi", 2, 2), (durum.RunId!.Value, durum.Durum, durum.IslenenTablo, durum.ToplamTablo));
+            Assert.NotNull(durum.BitisTarihi);
             Assert.True((await client.LegacySyncCancelAsync(runId)).Success);
-            Assert.Equal("IptalEdildi", (await client.GetLegacySyncStatusAsync()).Data!.Durum);
+            Assert.Equal("Tamamlandi", (await client.GetLegacySyncStatusAsync()).Data!.Durum);
         }
         finally
         {

@@ -46,7 +46,8 @@ public class FirmJobTests(StandInFixture api) : IClassFixture<StandInFixture>
         Assert.Single((await client.GetIstemciListeAsync(new IstemciListeRequest { FirmaNo = 3 })).Data!.Items);
 
         var defaults = (await client.GetIstemciAyarAsync(istemci.Id)).Data!.Ayarlar;
-        Assert.Contains(defaults, a => a.Anahtar == "Sanallastirma.Aktif" && a.Deger == "false");
+        Assert.Equal("false", Assert.Single(defaults, a => a.Kategori == "Sanallastirma").Deger);
+        Assert.All(defaults, a => Assert.Equal("Sanallastirma", a.Kategori));
         await client.UpdateIstemciAyarAsync(istemci.Id, Ayar("Sanallastirma.Aktif", "true"));
         Assert.Contains((await client.GetIstemciAyarAsync(istemci.Id)).Data!.Ayarlar, a => a.Anahtar == "Sanallastirma.Aktif" && a.Deger == "true");
 

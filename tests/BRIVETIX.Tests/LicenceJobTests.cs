@@ -1,8 +1,8 @@
 using System.IO.Compression;
-using System.Text;
 using BRIVETIX.ApiClient;
 using BRIVETIX.Shared.Models;
 using BRIVETIX.Shared.Models.Requests;
+using MiniExcelLibs;
 
 namespace BRIVETIX.Tests;
 
@@ -105,12 +105,30 @@ public class LicenceJobTests(StandInFixture api) : IClassFixture<StandInFixture>
         Assert.Equal(firmaNo, (await client.GetLisansSiparisByIdAsync(id)).Data!.FirmaNo);
         Assert.Equal("Yıllık", (await client.GetLisansHavaleSiparisOfisDetailAsync(id)).Data!.PaketAdi);
 
-        Assert.Equal("dekont.pdf", (await client.UploadLisansSiparisBelgeAsync(id, new MemoryStream("%PDF"u8.ToArray()), "dekont.pdf")).Data!.BelgeDosyaAdi);
+        var dekont = "%PDF-1.4 dekont"u8.ToArray();
+        Assert.Equal("dekont.pdf", (await client.UploadLisansSiparisBelgeAsync(id, new MemoryStream(dekont), "dekont.pdf")).Data!.BelgeDosyaAdi);
+        var (stream, type, name) = await client.DownloadLisansSiparisBelgeAsync(id);
+        using (var indirilen = new MemoryStream())
+        {
+            await stream.CopyToAsync(indirilen);
+            Assert.Equal(dekont, indirilen.ToArray());
+            Assert.Equal(("application/pdf", "dekont.pdf"), (type, name));
+        }
         Assert.Null((await client.DeleteLisansSiparisBelgeAsync(id)).Data!.BelgeDosyaAdi);
-        var ekstre = $"Tarih;Açıklama;Tutar\n01.12.2026;Havale sipariş {id} Havale Eczanesi;1.500,00\n02.12.2026;Başka ödeme;99,00\n";
-        var kontrol = (await client.VerifyLisansHavaleSiparisExcelAsync(new MemoryStream(Encoding.UTF8.GetBytes(ekstre)), "ekstre.csv", id)).Data!;
-        Assert.Contains($"sipariş {id}", Assert.Single(kontrol.EslesenSatirlar));
+        Assert.Equal(404, (await Assert.ThrowsAsync<ApiException>(() => client.DownloadLisansSiparisBelgeAsync(id))).StatusCode);
+
+        var ekstre = new MemoryStream();
+        ekstre.SaveAs(new[]
+        {
+            new { Tarih = "01.12.2026", Aciklama = $"Havale sipariş {id} Havale Eczanesi", Tutar = 1500m },
+            new { Tarih = "02.12.2026", Aciklama = $"Havale sipariş {id}17", Tutar = 1500m },
+            new { Tarih = "03.12.2026", Aciklama = $"Havale sipariş {id}", Tutar = 99m },
+        });
+        ekstre.Position = 0;
+        var kontrol = (await client.VerifyLisansHavaleSiparisExcelAsync(ekstre, "ekstre.xlsx", id)).Data!;
+        Assert.Contains($"sipariş {id} ", Assert.Single(kontrol.EslesenSatirlar));
         Assert.Equal(LisansSiparisDurum.HavaleBekliyor, kontrol.Durum);
+        Assert.Equal(400, (await Assert.ThrowsAsync<ApiException>(() => client.VerifyLisansHavaleSiparisExcelAsync(new MemoryStream("Tarih;Tutar"u8.ToArray()), "ekstre.csv", id))).StatusCode);
 
         Assert.Equal(LisansSiparisDurum.Odendi, (await client.OnaylaLisansSiparisAsync(id)).Data!.Durum);
         var red = (await client.ReddetLisansSiparisAsync(ikinci, new ReddetLisansHavaleSiparisRequest { Neden = "Ödeme bulunamadı" })).Data!;
@@ -163,5 +181,6 @@ public class LicenceJobTests(StandInFixture api) : IClassFixture<StandInFixture>
         Assert.All(liste, f => Assert.False(f.VeriGonderebilir));
         Assert.Equal((5, (int?)null), liste.Single(f => f.Id == b) is var s ? (s.MinSn, s.MaxSn) : default);
         Assert.Equal(90, liste.Single(f => f.Id == a).MaxSn);
+        Assert.Equal([a, b], (await client.GetVeriGonderimListesiAsync(35, null)).Data!.Firmalar.Select(f => f.Id).Order());
     }
 }

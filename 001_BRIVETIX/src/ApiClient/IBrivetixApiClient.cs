@@ -269,6 +269,7 @@ public interface IBrivetixApiClient
     Task<Shared.Models.ApiResponse<LisansHavaleSiparisDetailResponse>> ReddetLisansSiparisAsync(int id, ReddetLisansHavaleSiparisRequest request, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<LisansHavaleSiparisDetailResponse>> UploadLisansSiparisBelgeAsync(int id, Stream fileStream, string fileName, CancellationToken cancellationToken = default);
     Task<ApiResponse<LisansHavaleSiparisDetailResponse>> DeleteLisansSiparisBelgeAsync(int id, CancellationToken cancellationToken = default);
+    Task<(Stream Stream, string ContentType, string FileName)> DownloadLisansSiparisBelgeAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<LisansHavaleSiparisDetailResponse>> VerifyLisansHavaleSiparisExcelAsync(Stream fileStream, string fileName, int id, CancellationToken cancellationToken = default);
 
     // J24: prescription panel
@@ -306,6 +307,7 @@ public interface IBrivetixApiClient
     Task<ApiResponse<bool>> FirmaSetReceteTarihFiltresiAsync(int id, DateTime? tarih, CancellationToken cancellationToken = default);
     Task<ApiResponse<int>> FirmaTopluVeriGonderimAyarAsync(bool veriGonderebilir, IReadOnlyList<int> firmaNoListesi, CancellationToken cancellationToken = default);
     Task<ApiResponse<int>> FirmaTopluGonderimAyarlariAsync(bool? veriGonderebilir, int? minSn, int? maxSn, DateTime? tarih, IReadOnlyList<int> firmaNoListesi, CancellationToken cancellationToken = default);
+    Task<ApiResponse<FirmaVeriGonderimListeResponse>> GetVeriGonderimListesiAsync(int? ilNo, string? lisansDurum, CancellationToken cancellationToken = default);
 
     // J28: desktop client: account and settings
     Task<Shared.Models.ApiResponse<ClientHesapResponse>> GetClientHesapAsync(string istemciAnahtar, CancellationToken cancellationToken = default);

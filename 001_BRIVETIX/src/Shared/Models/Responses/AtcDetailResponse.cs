@@ -7,9 +7,10 @@ namespace BRIVETIX.Shared.Models.Responses;
 public sealed class AtcDetailResponse
 {
     /// <summary>
-    /// This has the same three fields as the list item. The ATC list item carries no Id, while
-    /// GetAtcByIdAsync, UpdateAtcAsync and DeleteAtcAsync take an int id.
+    /// This has the same fields as the list item, with the Id that GetAtcByIdAsync, UpdateAtcAsync
+    /// and DeleteAtcAsync take.
     /// </summary>
+    public int Id { get; set; }
     public string AtcKod { get; set; } = null!;
     public string IlacAdi { get; set; } = null!;
     public string KategoriAciklama { get; set; } = null!;

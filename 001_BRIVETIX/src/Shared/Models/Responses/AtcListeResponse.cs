@@ -28,6 +28,11 @@ public sealed class AtcListeResponse : IPaginatedResponse<AtcListeResponse.AtcLi
     public sealed class AtcListeItem
     {
         /// <summary>
+        /// ATC kaydının numarası (GetAtcByIdAsync, UpdateAtcAsync, DeleteAtcAsync bunu alır)
+        /// </summary>
+        public int Id { get; set; }
+
+        /// <summary>
         /// ATC kodu (liste ID'si olarak kullanılır)
         /// </summary>
         public string AtcKod { get; set; } = null!;

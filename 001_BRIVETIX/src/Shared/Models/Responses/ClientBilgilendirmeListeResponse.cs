@@ -14,10 +14,6 @@ public sealed class ClientBilgilendirmeListeResponse : IPaginatedResponse<Client
     public int CurrentPage { get; set; }
     public int TotalPages { get; set; }
     public int PageSize { get; set; }
-    /// <summary>
-    /// The items carry no notice number, but MarkClientBilgilendirmeOkunduAsync needs one. The
-    /// number has to come from somewhere other than these fields.
-    /// </summary>
     public int TotalCount { get; set; }
 
     /// <summary>
@@ -25,6 +21,11 @@ public sealed class ClientBilgilendirmeListeResponse : IPaginatedResponse<Client
     /// </summary>
     public sealed class ClientBilgilendirmeListeItem
     {
+        /// <summary>
+        /// Bilgilendirme numarası (MarkClientBilgilendirmeOkunduAsync ve SetClientBilgilendirmeOkunduAsync bunu alır)
+        /// </summary>
+        public int Id { get; set; }
+
         /// <summary>
         /// Bilgilendirme açıklaması
         /// </summary>

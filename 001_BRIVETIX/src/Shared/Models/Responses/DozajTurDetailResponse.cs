@@ -7,8 +7,9 @@ namespace BRIVETIX.Shared.Models.Responses;
 public sealed class DozajTurDetailResponse
 {
     /// <summary>
-    /// The only key here is the string code, while GetDozajTurByIdAsync takes an int id.
+    /// The int id that GetDozajTurByIdAsync takes, beside the string code.
     /// </summary>
+    public int Id { get; set; }
     public string DozajTurKodu { get; set; } = null!;
     public string Turu { get; set; } = null!;
 }

@@ -23,9 +23,9 @@ public sealed class DozajTurListeResponse : IPaginatedResponse<DozajTurListeResp
     public sealed class DozajTurListeItem
     {
         /// <summary>
-        /// The item carries no int Id, while the by-id, update and delete calls for this table take
-        /// an int id.
+        /// The int id that the by-id, update and delete calls for this table take.
         /// </summary>
+        public int Id { get; set; }
         public string DozajTurKodu { get; set; } = null!;
         public string Turu { get; set; } = null!;
     }
