@@ -1,4 +1,4 @@
-// Stand-in for the BRIVETIX back end: general settings, cache, drugs and drug reference tables (J10 to J14).
+// Stand-in for the BRIVETIX back end: general settings, cache, drugs and drug reference tables.
 using System.Diagnostics;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
@@ -11,7 +11,7 @@ public sealed partial class StandIn
 {
     private void MapCatalog()
     {
-        // J10: general settings (seeded from the settings file) and the cache server's state.
+        // General settings (seeded from the settings file) and the cache server's state.
         foreach (var ayar in _config.GetSection("GenelAyarlar").GetChildren())
             _store.Add("genelAyar", Obj(("sistemAdi", ayar["SistemAdi"]), ("deger", ayar["Deger"]), ("tur", ayar.GetValue<int>("Tur")), ("kategori", ayar["Kategori"])));
         _app.MapGet("api/v1/Ayarlar/genel/liste", () => Flat(Obj(("ayarlar", Arr(_store.All("genelAyar"))))));
@@ -21,7 +21,7 @@ public sealed partial class StandIn
         _app.MapPost("api/v1/Ayarlar/redis-test", () => CacheTest());
         _app.MapPost("api/v1/Ayarlar/redis-yeniden-baglan", () => CacheTest());
 
-        // J11: cache keys.
+        // Cache keys.
         _app.MapGet("/api/redis/keys", (string? pattern, int? page, int? pageSize, bool? includeTotal) =>
         {
             var keys = CacheKeys(pattern).Select(k => Obj(("key", k), ("tur", "string"), ("ttlSaniye", null)));
@@ -45,10 +45,10 @@ public sealed partial class StandIn
         _app.MapPost("/api/redis/temizle-tum", () => Env(CacheSil(CacheKeys("*"))));
         _app.MapPost("/api/redis/durum", async (HttpRequest r) => Env(CacheDurum(Store.Str(await Body(r), "prefix"))));
 
-        // J12: drugs.
+        // Drugs.
         MapApiCrud($"{ApiClientConstants.BaseUrl}/ilaclisteleri", "ilac");
 
-        // J13: drug recommendations to firms.
+        // Drug recommendations to firms.
         const string tavsiye = "/api/ilacfirmatavsiyeleri";
         MapApiCrud(tavsiye, "ilacFirmaTavsiye");
         _app.MapPost($"{ApiClientConstants.BaseUrl}/IlacFirmaTavsiye/Liste", async (HttpRequest r) => Env(Store.Page(_store.All("ilacFirmaTavsiye"), await Body(r))));
@@ -56,14 +56,13 @@ public sealed partial class StandIn
         _app.MapPost($"{tavsiye}/secim-ids", async (HttpRequest r) =>
             Env(Store.Filter(_store.All("ilacFirmaTavsiye"), await Body(r)).Select(t => Store.Int(t, "id")).ToList()));
 
-        // J14: drug reference tables: one POST route lists (a body with paging) or creates (a record).
+        // Drug reference tables: one POST route lists (a body with paging) or creates (a record).
         foreach (var table in new[]
                  {
                      ApiEndpoints.Atc.Base, ApiEndpoints.CocuklardaKullanimTur.Base, ApiEndpoints.DozajTur.Base, ApiEndpoints.DozAsim.Base,
                      ApiEndpoints.DozUnutum.Base, ApiEndpoints.EmzirenKullanimTur.Base, ApiEndpoints.FarmasotikSekil.Base,
                      ApiEndpoints.GebelikKullanimTur.Base, ApiEndpoints.Hazirlama.Base, ApiEndpoints.KullanimTur.Base,
-                     ApiEndpoints.MakinaArac.Base, ApiEndpoints.RafOmru.Base, BrivetixApiRoutes.Brivetix.IlacUyariOnlem,
-                     BrivetixApiRoutes.BrivetixIlaclar.IlacYanEtki,
+                     ApiEndpoints.MakinaArac.Base, BrivetixApiRoutes.BrivetixIlaclar.IlacYanEtki,
                  })
         {
             var collection = table[(table.LastIndexOf('/') + 1)..];
@@ -73,9 +72,18 @@ public sealed partial class StandIn
                 return body.ContainsKey("currentPage") ? Env(Store.Page(_store.All(collection), body)) : Env(_store.Add(collection, body));
             });
             _app.MapGet($"{table}/{{id:int}}", (int id) => Found(_store.Get(collection, id)));
-            _app.MapPut($"{table}/{{id:int}}", async (int id, HttpRequest r) => _store.Update(collection, id, await Body(r)) != null ? Env(true) : Missing());
-            _app.MapDelete($"{table}/{{id:int}}", (int id) => _store.Remove(collection, id) ? Env(true) : Missing());
+            MapUpdateDelete(table, collection);
         }
+        // RafOmru is only listed; IlacUyariOnlem is created, updated and deleted, its list and detail calls being hidden.
+        _app.MapPost(ApiEndpoints.RafOmru.Base, async (HttpRequest r) => Env(Store.Page(_store.All("RafOmru"), await Body(r))));
+        _app.MapPost(BrivetixApiRoutes.Brivetix.IlacUyariOnlem, async (HttpRequest r) => Env(_store.Add("IlacUyariOnlem", await Body(r))));
+        MapUpdateDelete(BrivetixApiRoutes.Brivetix.IlacUyariOnlem, "IlacUyariOnlem");
+    }
+
+    private void MapUpdateDelete(string table, string collection)
+    {
+        _app.MapPut($"{table}/{{id:int}}", async (int id, HttpRequest r) => _store.Update(collection, id, await Body(r)) != null ? Env(true) : Missing());
+        _app.MapDelete($"{table}/{{id:int}}", (int id) => _store.Remove(collection, id) ? Env(true) : Missing());
     }
 
     /// <summary>Routes under one base: POST <c>/ara</c> lists, GET/PUT/DELETE <c>/{id}</c>, POST creates.</summary>

@@ -1,9 +1,9 @@
 // Stand-in for the BRIVETIX back end: start-up, settings, request decryption and answer helpers.
 using System.Security.Cryptography;
+using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
-using App.Requests;
 using BRIVETIX.Shared.Security;
 
 namespace BrivetixApi;
@@ -54,7 +54,7 @@ public sealed partial class StandIn
             byte[] plain;
             try
             {
-                plain = RequestEncryptionHandler.Decrypt(settings?.Key ?? "", buffer.ToArray());
+                plain = Decrypt(settings?.Key ?? "", buffer.ToArray());
             }
             catch (CryptographicException)
             {
@@ -66,6 +66,20 @@ public sealed partial class StandIn
             request.ContentType = request.Headers[BrivetixRequestEncryptionConstants.OriginalContentTypeHeader].ToString();
         }
         await next(context);
+    }
+
+    /// <summary>
+    /// The back end's half of <c>RequestEncryptionHandler</c>: the body is <c>nonce (12) | tag (16) | cipher text</c>, the
+    /// AES-GCM key the SHA-256 digest of the key text. A wrong key throws <see cref="CryptographicException"/>.
+    /// </summary>
+    private static byte[] Decrypt(string key, byte[] data)
+    {
+        if (data.Length < 28)
+            throw new CryptographicException("Şifreli gövde çok kısa.");
+        var plain = new byte[data.Length - 28];
+        using var aes = new AesGcm(SHA256.HashData(Encoding.UTF8.GetBytes(key)), 16);
+        aes.Decrypt(data.AsSpan(0, 12), data.AsSpan(28), data.AsSpan(12, 16), plain);
+        return plain;
     }
 
     // ----- answers -----

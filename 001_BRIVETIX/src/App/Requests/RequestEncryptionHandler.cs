@@ -47,16 +47,5 @@ public sealed class RequestEncryptionHandler : DelegatingHandler
         return data;
     }
 
-    /// <summary>Şifreli gövdeyi çözer; anahtar yanlışsa <see cref="CryptographicException"/> fırlatır.</summary>
-    public static byte[] Decrypt(string key, byte[] data)
-    {
-        if (data.Length < 28)
-            throw new CryptographicException("Şifreli gövde çok kısa.");
-        var plain = new byte[data.Length - 28];
-        using var aes = new AesGcm(DeriveKey(key), 16);
-        aes.Decrypt(data.AsSpan(0, 12), data.AsSpan(28), data.AsSpan(12, 16), plain);
-        return plain;
-    }
-
     private static byte[] DeriveKey(string key) => SHA256.HashData(Encoding.UTF8.GetBytes(key));
 }

@@ -5,6 +5,4 @@ namespace BRIVETIX.Shared.Models.Requests;
 /// </summary>
 public sealed class CreateIlacFirmaRequest
 {
-    public string Kod { get; set; } = null!;
-    public string FirmaAdi { get; set; } = null!;
 }

@@ -5,7 +5,4 @@ namespace BRIVETIX.Shared.Models.Requests;
 /// </summary>
 public sealed class CreateIlacIlacEtkilesimiRequest
 {
-    public string IlacKodu { get; set; } = null!;
-    public string? EtkilesenIlacKodu { get; set; }
-    public string? Aciklama { get; set; }
 }

@@ -5,6 +5,4 @@ namespace BRIVETIX.Shared.Models.Requests;
 /// </summary>
 public sealed class CreateIlacSaklamaKosullariRequest
 {
-    public string IlacKodu { get; set; } = null!;
-    public string? Aciklama { get; set; }
 }

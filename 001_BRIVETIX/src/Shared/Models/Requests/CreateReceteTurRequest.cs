@@ -5,6 +5,4 @@ namespace BRIVETIX.Shared.Models.Requests;
 /// </summary>
 public sealed class CreateReceteTurRequest
 {
-    public string Kod { get; set; } = null!;
-    public string Ad { get; set; } = null!;
 }

@@ -5,6 +5,4 @@ namespace BRIVETIX.Shared.Models.Requests;
 /// </summary>
 public sealed class CreateUrunTurRequest
 {
-    public string Kod { get; set; } = null!;
-    public string Ad { get; set; } = null!;
 }

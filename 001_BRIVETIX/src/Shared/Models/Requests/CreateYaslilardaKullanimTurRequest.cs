@@ -5,6 +5,4 @@ namespace BRIVETIX.Shared.Models.Requests;
 /// </summary>
 public sealed class CreateYaslilardaKullanimTurRequest
 {
-    public string YaslilardaKullanimTurKodu { get; set; } = null!;
-    public string Turu { get; set; } = null!;
 }

@@ -5,6 +5,4 @@ namespace BRIVETIX.Shared.Models.Requests;
 /// </summary>
 public sealed class CreateYeniDoganKullanimTurRequest
 {
-    public string YeniDoganKullanimTurKodu { get; set; } = null!;
-    public string Turu { get; set; } = null!;
 }

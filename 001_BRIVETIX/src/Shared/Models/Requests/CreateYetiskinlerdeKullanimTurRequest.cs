@@ -5,6 +5,4 @@ namespace BRIVETIX.Shared.Models.Requests;
 /// </summary>
 public sealed class CreateYetiskinlerdeKullanimTurRequest
 {
-    public string YetiskinlerdeKullanimTurKodu { get; set; } = null!;
-    public string Turu { get; set; } = null!;
 }

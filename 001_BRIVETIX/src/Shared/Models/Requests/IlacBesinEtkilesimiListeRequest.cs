@@ -1,11 +1,8 @@
-using BRIVETIX.Shared.Models.Requests.Pagination;
-
 namespace BRIVETIX.Shared.Models.Requests;
 
 /// <summary>
 /// İlaç-besin etkileşimi liste için pagination request
 /// </summary>
-public sealed class IlacBesinEtkilesimiListeRequest : PaginatedRequest
+public sealed class IlacBesinEtkilesimiListeRequest
 {
-    public string? Search { get; set; }
 }

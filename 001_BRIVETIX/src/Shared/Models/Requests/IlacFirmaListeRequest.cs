@@ -1,11 +1,8 @@
-using BRIVETIX.Shared.Models.Requests.Pagination;
-
 namespace BRIVETIX.Shared.Models.Requests;
 
 /// <summary>
 /// İlaç firması liste için pagination request
 /// </summary>
-public sealed class IlacFirmaListeRequest : PaginatedRequest
+public sealed class IlacFirmaListeRequest
 {
-    public string? Search { get; set; }
 }

@@ -1,11 +1,8 @@
-using BRIVETIX.Shared.Models.Requests.Pagination;
-
 namespace BRIVETIX.Shared.Models.Requests;
 
 /// <summary>
 /// İlaç-ilaç etkileşimi liste için pagination request
 /// </summary>
-public sealed class IlacIlacEtkilesimiListeRequest : PaginatedRequest
+public sealed class IlacIlacEtkilesimiListeRequest
 {
-    public string? Search { get; set; }
 }

@@ -1,11 +1,8 @@
-using BRIVETIX.Shared.Models.Requests.Pagination;
-
 namespace BRIVETIX.Shared.Models.Requests;
 
 /// <summary>
 /// İlacın kesinlikle kullanılmaması gereken durum liste için pagination request
 /// </summary>
-public sealed class IlacKesinlikleKullanilmamaListeRequest : PaginatedRequest
+public sealed class IlacKesinlikleKullanilmamaListeRequest
 {
-    public string? Search { get; set; }
 }

@@ -1,11 +1,8 @@
-using BRIVETIX.Shared.Models.Requests.Pagination;
-
 namespace BRIVETIX.Shared.Models.Requests;
 
 /// <summary>
 /// İlaç kullanım amacı liste için pagination request
 /// </summary>
-public sealed class IlacKullanimAmacListeRequest : PaginatedRequest
+public sealed class IlacKullanimAmacListeRequest
 {
-    public string? Search { get; set; }
 }

@@ -1,11 +1,8 @@
-using BRIVETIX.Shared.Models.Requests.Pagination;
-
 namespace BRIVETIX.Shared.Models.Requests;
 
 /// <summary>
 /// İlaç uyarı ve önlem liste için pagination request
 /// </summary>
-public sealed class IlacUyariOnlemListeRequest : PaginatedRequest
+public sealed class IlacUyariOnlemListeRequest
 {
-    public string? Search { get; set; }
 }

@@ -1,11 +1,8 @@
-using BRIVETIX.Shared.Models.Requests.Pagination;
-
 namespace BRIVETIX.Shared.Models.Requests;
 
 /// <summary>
 /// Reçete türü liste için pagination request
 /// </summary>
-public sealed class ReceteTurListeRequest : PaginatedRequest
+public sealed class ReceteTurListeRequest
 {
-    public string? Search { get; set; }
 }

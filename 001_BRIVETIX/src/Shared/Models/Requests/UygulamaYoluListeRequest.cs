@@ -1,11 +1,8 @@
-using BRIVETIX.Shared.Models.Requests.Pagination;
-
 namespace BRIVETIX.Shared.Models.Requests;
 
 /// <summary>
 /// Uygulama yolu liste için pagination request
 /// </summary>
-public sealed class UygulamaYoluListeRequest : PaginatedRequest
+public sealed class UygulamaYoluListeRequest
 {
-    public string? Search { get; set; }
 }

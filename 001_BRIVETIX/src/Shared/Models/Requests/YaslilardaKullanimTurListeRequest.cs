@@ -1,11 +1,8 @@
-using BRIVETIX.Shared.Models.Requests.Pagination;
-
 namespace BRIVETIX.Shared.Models.Requests;
 
 /// <summary>
 /// YaslilardaKullanimTurKodu liste için pagination request
 /// </summary>
-public sealed class YaslilardaKullanimTurListeRequest : PaginatedRequest
+public sealed class YaslilardaKullanimTurListeRequest
 {
-    public string? Search { get; set; }
 }

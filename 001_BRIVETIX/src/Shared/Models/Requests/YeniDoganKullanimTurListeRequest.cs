@@ -1,11 +1,8 @@
-using BRIVETIX.Shared.Models.Requests.Pagination;
-
 namespace BRIVETIX.Shared.Models.Requests;
 
 /// <summary>
 /// YeniDoganKullanimTurKodu liste için pagination request
 /// </summary>
-public sealed class YeniDoganKullanimTurListeRequest : PaginatedRequest
+public sealed class YeniDoganKullanimTurListeRequest
 {
-    public string? Search { get; set; }
 }

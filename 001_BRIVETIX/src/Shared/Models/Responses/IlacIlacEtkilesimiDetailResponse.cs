@@ -6,8 +6,4 @@ namespace BRIVETIX.Shared.Models.Responses;
 /// </summary>
 public sealed class IlacIlacEtkilesimiDetailResponse
 {
-    public int Id { get; set; }
-    public string IlacKodu { get; set; } = null!;
-    public string? EtkilesenIlacKodu { get; set; }
-    public string? Aciklama { get; set; }
 }

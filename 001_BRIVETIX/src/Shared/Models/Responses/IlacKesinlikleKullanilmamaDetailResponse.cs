@@ -6,7 +6,4 @@ namespace BRIVETIX.Shared.Models.Responses;
 /// </summary>
 public sealed class IlacKesinlikleKullanilmamaDetailResponse
 {
-    public int Id { get; set; }
-    public string IlacKodu { get; set; } = null!;
-    public string? Aciklama { get; set; }
 }

@@ -5,6 +5,4 @@ namespace BRIVETIX.Shared.Models.Responses;
 /// </summary>
 public sealed class LegacySyncTableCatalogItemResponse
 {
-    public string Tablo { get; set; } = string.Empty;
-    public string? Aciklama { get; set; }
 }

@@ -6,7 +6,4 @@ namespace BRIVETIX.Shared.Models.Responses;
 /// </summary>
 public sealed class UrunTurDetailResponse
 {
-    public int Id { get; set; }
-    public string Kod { get; set; } = null!;
-    public string Ad { get; set; } = null!;
 }

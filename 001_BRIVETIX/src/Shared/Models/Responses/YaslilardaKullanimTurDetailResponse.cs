@@ -6,7 +6,4 @@ namespace BRIVETIX.Shared.Models.Responses;
 /// </summary>
 public sealed class YaslilardaKullanimTurDetailResponse
 {
-    public int Id { get; set; }
-    public string YaslilardaKullanimTurKodu { get; set; } = null!;
-    public string Turu { get; set; } = null!;
 }

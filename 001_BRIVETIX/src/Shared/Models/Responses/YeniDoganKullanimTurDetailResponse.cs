@@ -6,7 +6,4 @@ namespace BRIVETIX.Shared.Models.Responses;
 /// </summary>
 public sealed class YeniDoganKullanimTurDetailResponse
 {
-    public int Id { get; set; }
-    public string YeniDoganKullanimTurKodu { get; set; } = null!;
-    public string Turu { get; set; } = null!;
 }

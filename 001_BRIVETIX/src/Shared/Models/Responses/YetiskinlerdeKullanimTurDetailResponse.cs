@@ -6,7 +6,4 @@ namespace BRIVETIX.Shared.Models.Responses;
 /// </summary>
 public sealed class YetiskinlerdeKullanimTurDetailResponse
 {
-    public int Id { get; set; }
-    public string YetiskinlerdeKullanimTurKodu { get; set; } = null!;
-    public string Turu { get; set; } = null!;
 }
