@@ -1,4 +1,4 @@
-// Stand-in for the BRIVETIX back end: connection checks, sign-in, users, roles, permissions, dashboard (J1 to J4).
+// Stand-in for the BRIVETIX back end: connection checks, sign-in, users, roles, permissions, dashboard.
 using System.Text.Json.Nodes;
 using BRIVETIX.ApiClient;
 using BRIVETIX.Shared.Models;
@@ -19,7 +19,7 @@ public sealed partial class StandIn
         foreach (var role in _config.GetSection("Roles").GetChildren())
             _rolePermissions[role.GetValue<int>("Id")] = role.GetSection("Permissions").Get<List<string>>() ?? [];
 
-        // J1
+        // Connection checks.
         _app.MapGet(ApiRoutes.PingPath, () => Results.Ok());
         _app.MapGet("/api/office-application/status", () => Env(Obj(("durum", "Calisiyor"))));
         _app.MapGet("api/test", () => Env(Obj(("firmaSayisi", _store.All("firma").Count), ("kullaniciSayisi", _store.All("users").Count))));
@@ -30,7 +30,7 @@ public sealed partial class StandIn
             return Env(Obj(("firmaNo", firmaNo), ("bagli", firma != null)), firma == null ? "Firma bulunamadı." : "Bağlantı başarılı.", firma != null);
         });
 
-        // J2
+        // Sign-in and sign-out of the panel.
         _app.MapPost("/api/auth/login", async (HttpRequest r) =>
         {
             var body = await Body(r);
@@ -51,13 +51,13 @@ public sealed partial class StandIn
         _app.MapPost(ApiRoutes.AuthLogoutPath, (HttpRequest r) =>
             Env(_store.Add("panelGirisLog", Obj(("userId", TokenUser(r)), ("olay", PanelGirisLogEventTypes.Logout), ("tarih", DateTime.UtcNow)))));
 
-        // J3
+        // Dashboard summary.
         _app.MapGet(ApiRoutes.Dashboard, () => Env(Obj(
             ("firmaSayisi", _store.All("firma").Count), ("istemciSayisi", _store.All("istemci").Count),
             ("bayiSayisi", _store.All("bayi").Count), ("kullaniciSayisi", _store.All("users").Count),
             ("aktifLisansSayisi", _store.All("firmaLisans").Count(LisansAktif)))));
 
-        // J4
+        // Users, roles and permissions.
         _app.MapGet("api/users", () => Env(Arr(_store.All("users").Select(PublicUser))));
         _app.MapGet("api/users/{id:int}", (int id) => _store.Get("users", id) is { } u ? Env(PublicUser(u)) : Missing("Kullanıcı"));
         _app.MapPost("api/users", async (HttpRequest r) =>

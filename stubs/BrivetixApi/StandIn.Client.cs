@@ -1,6 +1,5 @@
 // Stand-in for the BRIVETIX back end: the desktop client's account, settings, drug information and
-// prescriptions, the prescription panel, manual sending to Vademecum and the legacy data sync
-// (J24, J25, J28 to J30, J32).
+// prescriptions, the prescription panel, manual sending to Vademecum and the legacy data sync.
 using System.Text.Json.Nodes;
 using BRIVETIX.ApiClient;
 using Microsoft.Data.Sqlite;
@@ -14,7 +13,7 @@ public sealed partial class StandIn
 
     private void MapDesktopClient()
     {
-        // J28: the account of an installation is its firm's.
+        // The account of an installation is its firm's.
         _app.MapPost("ClientHesap/{istemciAnahtar}", (string istemciAnahtar) => IstemciByKey(istemciAnahtar) is { } i ? Env(Hesap(i)) : Missing("İstemci"));
         _app.MapPost("ClientHesapGuncelle", async (HttpRequest r) =>
         {
@@ -71,7 +70,7 @@ public sealed partial class StandIn
                 ("maxSn", Store.Int(f, "maxSn")), ("receteTarihFiltresi", f["receteTarihFiltresi"])));
         });
 
-        // J29: drug information over the drug catalogue, per-installation dosage customisations, feedback.
+        // Drug information over the drug catalogue, per-installation dosage customisations, feedback.
         _app.MapPost(BrivetixApiRoutes.BrivetixClient.IlacAra, async (HttpRequest r) =>
         {
             var body = await Body(r);
@@ -141,7 +140,7 @@ public sealed partial class StandIn
         });
         _app.MapPost("ClientIlacGeriBildirimDurum", async (HttpRequest r) => Found(_store.Get("geriBildirim", Store.Int(await Body(r), "id") ?? 0)));
 
-        // J30: prescriptions saved by the desktop client, kept under its firm.
+        // Prescriptions saved by the desktop client, kept under its firm.
         _app.MapPost(BrivetixApiRoutes.BrivetixClient.ReceteKaydet, async (HttpRequest r) =>
         {
             var body = await Body(r);
@@ -193,7 +192,7 @@ public sealed partial class StandIn
     private JsonObject? Tarif(string? istemciAnahtar, string? barkod) =>
         _store.All("tarif").FirstOrDefault(t => Store.Str(t, "istemciAnahtar") == istemciAnahtar && Store.Str(t, "barkod") == barkod);
 
-    // ----- J24, J25: the panel over the saved prescriptions, and manual sending to Vademecum -----
+    // ----- The panel over the saved prescriptions, and manual sending to Vademecum -----
 
     private JsonObject PanelSatiri(JsonObject recete)
     {
@@ -287,7 +286,7 @@ public sealed partial class StandIn
             ("baslamaTarihi", baslama), ("bitisTarihi", DateTime.UtcNow)));
     }).ToList();
 
-    // ----- J32: legacy data sync from the SQLite file named in the settings -----
+    // ----- Legacy data sync from the SQLite file named in the settings -----
 
     private JsonObject? _sonCalisma;
     private CancellationTokenSource? _calismaIptal;

@@ -1,5 +1,5 @@
 // Stand-in for the BRIVETIX back end: consignments, advertisements, announcements, notices, training
-// videos and user notifications (J15 to J20, J31's notices and consignments).
+// videos and user notifications, with the desktop client's notices and consignments.
 using System.Text.Json.Nodes;
 using BRIVETIX.ApiClient.Constants;
 
@@ -9,7 +9,7 @@ public sealed partial class StandIn
 {
     private void MapContent()
     {
-        // J15, J31: consignments are given by the desktop client and read in the panel.
+        // Consignments are given by the desktop client and read in the panel.
         _app.MapPost("/api/emanetler/ara", async (HttpRequest r) => Env(Store.Page(_store.All("emanet"), await Body(r))));
         _app.MapGet("/api/emanetler/{id:int}", (int id) => Found(_store.Get("emanet", id)));
         _app.MapPost("ClientEmanetVer", async (HttpRequest r) =>
@@ -22,11 +22,11 @@ public sealed partial class StandIn
             return Env(_store.Add("emanet", body));
         });
 
-        // J16, J17.
+        // Advertisements and announcements.
         MapApiCrud("/api/reklamlar", "reklam");
         MapApiCrud("/api/duyurular", "duyuru");
 
-        // J18: notices; the panel and the desktop client mark them read.
+        // Notices; the panel and the desktop client mark them read.
         MapApiCrud("/api/bilgilendirmeler", "bilgilendirme", updateReturnsRecord: true, onCreate: b =>
         {
             b["eklenmeTarihi"] = DateTime.UtcNow;
@@ -53,7 +53,7 @@ public sealed partial class StandIn
         _app.MapPost($"{ApiEndpoints.Client.Bilgilendirme}/{{id:int}}/okundu", async (int id, HttpRequest r) =>
             Okundu(id, Store.Bool(await Body(r), "okunduMu")));
 
-        // J19: training videos in their order (sira).
+        // Training videos in their order (sira).
         _app.MapPost("EgitimVideoListe", async (HttpRequest r) => Env(Store.Page(Videolar(), await Body(r))));
         _app.MapPost("EgitimVideoDetay/{id:int}", (int id) => Found(_store.Get("egitimVideo", id)));
         _app.MapPost("EgitimVideoKaydet", async (HttpRequest r) =>
@@ -79,7 +79,7 @@ public sealed partial class StandIn
         _app.MapPost("EgitimVideoSiraYukariAl/{id:int}", (int id) => VideoTasi(id, -1));
         _app.MapPost("EgitimVideoSiraAsagiAl/{id:int}", (int id) => VideoTasi(id, +1));
 
-        // J20: user notifications; a POST without paging stores one, as the notifying side does.
+        // User notifications; a POST without paging stores one, as the notifying side does.
         _app.MapPost(ApiEndpoints.User.Bildirim, async (HttpRequest r) =>
         {
             var body = await Body(r);

@@ -1,4 +1,4 @@
-// Stand-in for the BRIVETIX back end: the file manager on real folders (J33). Each scope named in the
+// Stand-in for the BRIVETIX back end: the file manager on real folders. Each scope named in the
 // FileManager settings is a folder under FileManager:Root; paths may not leave their scope.
 using System.Text.Json.Nodes;
 

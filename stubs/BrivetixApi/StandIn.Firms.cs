@@ -1,5 +1,5 @@
 // Stand-in for the BRIVETIX back end: firms, settings, branches, installations, licences, dealers,
-// Vademecum accounts and data-sending settings (J5 to J9, J26, J27).
+// Vademecum accounts and data-sending settings.
 using System.Text.Json.Nodes;
 using BRIVETIX.ApiClient;
 
@@ -12,7 +12,7 @@ public sealed partial class StandIn
 
     private void MapFirms()
     {
-        // J5: firms through POST routes, ids in the body or the query.
+        // Firms through POST routes, ids in the body or the query.
         _app.MapPost(ApiRoutes.FirmaListePath, async (HttpRequest r) => Env(Store.Page(_store.All("firma"), await Body(r))));
         _app.MapPost(ApiRoutes.FirmaGetByIdPath, async (HttpRequest r) => Found(_store.Get("firma", Store.Int(await Body(r), "id") ?? 0)));
         _app.MapPost(ApiRoutes.FirmaCreatePath, async (HttpRequest r) =>
@@ -27,7 +27,7 @@ public sealed partial class StandIn
         _app.MapPost(ApiRoutes.FirmaAyarUpdatePath, async (int firmaNo, HttpRequest r) =>
             _store.Get("firma", firmaNo) == null ? Missing("Firma") : Env(SaveAyarlar($"firma:{firmaNo}", (await Body(r))["ayarlar"]) >= 0));
 
-        // J6, J7, J8: flat list, detail and create; envelope update and delete.
+        // Branches, installations and licences: flat list, detail and create; envelope update and delete.
         MapFlatCrud("api/v1/FirmaSube", "firmaSube");
         MapFlatCrud("api/v1/Istemci", "istemci");
         MapFlatCrud("api/v1/FirmaLisans", "firmaLisans");
@@ -36,7 +36,7 @@ public sealed partial class StandIn
         _app.MapPut("api/v1/Ayarlar/istemci/{no:int}", async (int no, HttpRequest r) =>
             _store.Get("istemci", no) == null ? Missing("İstemci") : Env(SaveAyarlar($"istemci:{no}", (await Body(r))["ayarlar"]) >= 0));
 
-        // J9: dealers, in the flat form under api/v1/Bayi and in the envelope form under /api/bayiler.
+        // Dealers, in the flat form under api/v1/Bayi and in the envelope form under /api/bayiler.
         MapFlatCrud("api/v1/Bayi", "bayi");
         _app.MapPost(BrivetixEndpoints.BayiListe, async (HttpRequest r) => Env(Store.Page(_store.All("bayi"), await Body(r))));
         _app.MapGet($"{BrivetixEndpoints.BayiDetay}/{{id:int}}", (int id) => Found(_store.Get("bayi", id)));
@@ -124,7 +124,7 @@ public sealed partial class StandIn
         return list.Count;
     }
 
-    // ----- J26: Vademecum accounts; an account is made for a firm that has an e-mail and a tax number -----
+    // ----- Vademecum accounts; an account is made for a firm that has an e-mail and a tax number -----
 
     private readonly Dictionary<int, JsonObject> _hesaplar = new();
 
@@ -202,7 +202,7 @@ public sealed partial class StandIn
         });
     }
 
-    // ----- J27: data-sending settings of firms -----
+    // ----- Data-sending settings of firms -----
 
     private string LisansDurum(int firmaNo)
     {

@@ -1,5 +1,5 @@
 // Stand-in for the BRIVETIX back end: application updates, licence renewal packages and licence orders
-// paid by bank transfer (J21 to J23). An order starts unpaid and changes only through approve or reject.
+// paid by bank transfer. An order starts unpaid and changes only through approve or reject.
 using System.Globalization;
 using System.IO.Compression;
 using System.Text.Json.Nodes;
@@ -17,7 +17,7 @@ public sealed partial class StandIn
 
     private void MapUpdatesAndLicences()
     {
-        // J21: updates, their package files and their assignment to firms.
+        // Updates, their package files and their assignment to firms.
         const string g = BrivetixApiRoutes.BrivetixIlaclar.UygulamaGuncelleme;
         _app.MapGet(BrivetixApiRoutes.BrivetixIlaclar.UygulamaGuncellemeListe, (HttpRequest r) =>
             Env(Store.Page(_store.All("guncelleme"), new JsonObject(r.Query.Select(q => KeyValuePair.Create(char.ToLowerInvariant(q.Key[0]) + q.Key[1..], (JsonNode?)q.Value.ToString()))))));
@@ -90,7 +90,7 @@ public sealed partial class StandIn
             Env(Obj(("surumler", Arr(Surumler(kanal, platform, arch).Select(u => Obj(("guncellemeNo", Store.Int(u, "id")),
                 ("surum", Store.Str(u, "surum")), ("kanal", Store.Str(u, "kanal")), ("platform", Store.Str(u, "platform")), ("arch", Store.Str(u, "arch")))))))));
 
-        // J22: licence renewal packages.
+        // Licence renewal packages.
         _app.MapPost("LisansYenilemePaketListe", async (HttpRequest r) => Env(Store.Page(_store.All("paket"), await Body(r))));
         _app.MapPost("LisansYenilemePaketDetay/{id:int}", (int id) => Found(_store.Get("paket", id)));
         _app.MapPost("LisansYenilemePaketKaydet", async (HttpRequest r) => Env(_store.Add("paket", await Body(r))));
@@ -100,7 +100,7 @@ public sealed partial class StandIn
             IstemciByKey(Store.Str(await Body(r), "istemciAnahtar")) == null ? Missing("İstemci")
                 : Env(Arr(_store.All("paket").Where(p => Store.Bool(p, "aktif")))));
 
-        // J23: licence orders.
+        // Licence orders.
         _app.MapPost("ClientLisansSiparisOlustur", async (HttpRequest r) =>
         {
             var body = await Body(r);

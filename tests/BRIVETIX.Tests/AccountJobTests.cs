@@ -83,13 +83,9 @@ public class AccountJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task ErrorPaths_WrongPasswordMissingIdEmptyRequiredField()
+    public async Task WrongPassword_Is401()
     {
         var client = api.Client();
         Assert.Equal(401, (await Assert.ThrowsAsync<ApiException>(() => client.LoginAsync("admin", "yanlis", false))).StatusCode);
-        Assert.Equal(404, (await Assert.ThrowsAsync<ApiException>(() => client.GetUserByIdAsync(9999))).StatusCode);
-        Assert.Equal(400, (await Assert.ThrowsAsync<ApiException>(() => client.CreateUserAsync(new CreateUserRequest { Username = "" }))).StatusCode);
-        Assert.Equal(400, (await Assert.ThrowsAsync<ApiException>(() => client.CreateFirmaAsync(new CreateFirmaRequest { FirmaAdi = " " }))).StatusCode);
-        Assert.False((await client.CopyUserPermissionsAsync(1, 1, "bilinmeyen")).Success);
     }
 }

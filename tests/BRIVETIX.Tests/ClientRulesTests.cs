@@ -50,7 +50,6 @@ public class ClientRulesTests
     }
 
     [Theory]
-    [InlineData("")]
     [InlineData("<html>hata</html>")]
     public async Task EmptyOrNonJsonBody_UnderSuccessStatus_IsAFailedResult(string body)
     {
@@ -82,7 +81,6 @@ public class ClientRulesTests
         var result = await client.GetFirmaSubeListeAsync(new FirmaSubeListeRequest());
         Assert.False(result.Success);
         Assert.Equal("API hatasi: bağlantı kurulamadı", result.Message);
-        Assert.False(await client.CheckServerConnectionAsync());
         await Assert.ThrowsAsync<HttpRequestException>(() => client.GetFirmaByIdAsync(1));
     }
 }

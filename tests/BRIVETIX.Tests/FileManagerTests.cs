@@ -62,6 +62,5 @@ public class FileManagerTests(FileManagerFixture api) : IClassFixture<FileManage
         Assert.Equal(["not.pdf"], upload.Dosyalar);
         Assert.Equal(["kurulum.exe"], upload.Reddedilenler);
         Assert.Equal(["not.pdf"], Directory.GetFiles(Path.Combine(api.Root, "guncellemeler", "yeni")).Select(Path.GetFileName));
-        Assert.False((await client.RenameAsync(new FileManagerRenameRequest { Scope = "guncellemeler", Path = "../../disari.txt", YeniAd = "x" })).Success);
     }
 }

@@ -12,8 +12,6 @@ using System.Text.Json;
 
 public partial class BrivetixApiClient : IBrivetixApiClient
 {
-
-
     /// <summary>
     /// Also uses JsonOptions and SendRawAsync, and sends a null request as the literal null.
     /// </summary>

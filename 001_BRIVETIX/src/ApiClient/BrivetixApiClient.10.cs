@@ -13,8 +13,6 @@ namespace BRIVETIX.ApiClient;
 
 public partial class BrivetixApiClient : IBrivetixApiClient
 {
-
-
     /// <summary>
     /// The id is concatenated straight onto the path prefix with no separator, so id 42 yields
     /// prefix + "42"; the prefix must already end where the id belongs.
@@ -24,10 +22,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         var response = await SendAsync(HttpMethod.Delete, (StringTable.CachedString84() + id), cancellationToken, null);
         return await ReadApiResponseAsync<bool>(response, cancellationToken);
     }
-
-
-
-
 
     public async Task<ApiResponse<bool>> DeleteFirmaLicenseAsync(int id, CancellationToken cancellationToken = default)
     {

@@ -10,8 +10,6 @@ namespace BRIVETIX.ApiClient;
 
 public partial class BrivetixApiClient : IBrivetixApiClient
 {
-
-
     public async Task<ApiResponse<bool>> DeleteFirmaByIdAltAsync(int id, CancellationToken cancellationToken = default)
     {
         var response = await SendAsync(HttpMethod.Delete, $"{StringTable.CachedString101()}{id}", cancellationToken);

@@ -15,14 +15,9 @@ public partial class BrivetixApiClient : IBrivetixApiClient
 {
     // ——— Bilgilendirme lookup ———
 
-
-
     // ——— Bilgilendirme ———
 
-
     // ——— Client Only ———
-
-
 
     public async Task<ApiResponse<ClientFirmaVeriGonderimResponse>?> GetClientFirmaVeriAsync(
         string istemciAnahtar,
@@ -31,6 +26,4 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         var response = await SendRawAsync(HttpMethod.Get, Resources.StringTable.CachedString121() + Uri.EscapeDataString(istemciAnahtar), cancellationToken, null);
         return await ReadApiResponseAsync<ClientFirmaVeriGonderimResponse>(response, cancellationToken);
     }
-
-
 }

@@ -32,7 +32,6 @@ namespace BRIVETIX.ApiClient
             return await ReadApiResponseAsync<IReadOnlyList<ClientLisansYenilemePaketItemResponse>>(response, cancellationToken);
         }
 
-
         /// <inheritdoc />
         public async Task<ApiResponse<DuyurularListeResponse>> GetDuyurularListesiAsync(
             DuyurularListeRequest? request = null,

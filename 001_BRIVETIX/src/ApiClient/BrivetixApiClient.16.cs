@@ -13,8 +13,6 @@ namespace BRIVETIX.ApiClient;
 
 public partial class BrivetixApiClient : IBrivetixApiClient
 {
-
-
     public async Task<ApiResponse<AyarListeResponse>> GetFirmaAyarlariAsync(int firmaNo, CancellationToken cancellationToken = default)
     {
         // Uses the same prefix as the single-company lookup, with a suffix after the number, so
@@ -22,9 +20,4 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         var response = await SendAsync(HttpMethod.Get, $"{StringTable.CachedString89()}{firmaNo}{StringTable.CachedString142()}", cancellationToken).ConfigureAwait(false);
         return await ReadApiResponseAsync<AyarListeResponse>(response, cancellationToken).ConfigureAwait(false);
     }
-
-
-
-
-
 }

@@ -10,8 +10,6 @@ namespace BRIVETIX.ApiClient;
 
 public partial class BrivetixApiClient : IBrivetixApiClient
 {
-
-
     /// <summary>Şube detayı.</summary>
     public async Task<ApiResponse<FirmaSubeDetailResponse>> GetSubeDetailAsync(
         int id, CancellationToken cancellationToken = default)

@@ -42,7 +42,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadResponseAsync<KurulumSurumListResponse>(response, cancellationToken);
     }
 
-
     public async Task<ApiResponse<AyarListeResponse>> GetAyarListeAsync(int istemciNo, CancellationToken cancellationToken = default)
     {
         // The client number is placed inside the path between two route segments. Because it is an
@@ -50,7 +49,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         var response = await SendAsync(System.Net.Http.HttpMethod.Get, $"{Routes.StringTable.CachedString95()}{istemciNo}{Routes.StringTable.CachedString142()}", cancellationToken);
         return await ReadResponseAsync<AyarListeResponse>(response, cancellationToken);
     }
-
 
     public async Task<ApiResponse<IstemciListeResponse>> GetIstemciListAsync(IstemciListeRequest? request = null, CancellationToken cancellationToken = default)
     {
@@ -61,7 +59,4 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         var response = await SendAsync(System.Net.Http.HttpMethod.Post, Routes.StringTable.CachedString167(), cancellationToken, content);
         return await ReadResponseAsync<IstemciListeResponse>(response, cancellationToken);
     }
-
-
-
 }

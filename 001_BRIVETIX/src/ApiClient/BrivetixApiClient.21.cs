@@ -14,7 +14,6 @@ namespace BRIVETIX.ApiClient;
 
 public partial class BrivetixApiClient : IBrivetixApiClient
 {
-
     public async Task<ApiResponse<RedisKeyListeResponse>> GetRedisKeyListeAsync(
         int page,
         int pageSize,
@@ -58,7 +57,4 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         var resp = await SendAsync(HttpMethod.Get, $"{Routes.StringTable.CachedString194()}{roleId}{Routes.StringTable.CachedString195()}", cancellationToken);
         return await ReadApiResponseAsync<PermissionsResponse>(resp, cancellationToken);
     }
-
-
-
 }

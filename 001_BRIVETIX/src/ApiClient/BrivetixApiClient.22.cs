@@ -54,7 +54,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadResultAsync<UserPermissionsDetailResponse>(httpResponse, cancellationToken);
     }
 
-
     /// <summary>Uygulama güncelleme listesi.</summary>
     public async Task<ApiResponse<UygulamaGuncellemeListeResponse>> PostUygulamaGuncellemeListeAsync(UygulamaGuncellemeListeRequest? request, CancellationToken cancellationToken = default)
     {

@@ -12,7 +12,6 @@ namespace BRIVETIX.ApiClient;
 // Lisans.Api yanıt gövdesini standartlaştırır; boş / JSON olmayan gövde için HttpClient barındırma katmanını çökertmez.
 public partial class BrivetixApiClient : IBrivetixApiClient
 {
-
     public async Task<ApiResponse<object>> PostWithoutBodyAsync(CancellationToken cancellationToken = default)
     {
         // These POSTs carry no body.
@@ -25,9 +24,4 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         var response = await SendAsync(HttpMethod.Post, StringTable.CachedString235(), cancellationToken, null);
         return await ReadApiResponseAsync<RedisBaglantiTestResponse>(response, cancellationToken);
     }
-
-
-
-
-
 }

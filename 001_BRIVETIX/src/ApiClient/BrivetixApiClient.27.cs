@@ -19,7 +19,6 @@ namespace BRIVETIX.ApiClient
             return await ReadApiResponseAsync<RedisBaglantiTestResponse>(response, cancellationToken);
         }
 
-
         public async Task<ApiResponse<bool>> ClientAyarKaydetAsync(
             ClientAyarRequest request,
             CancellationToken cancellationToken = default)

@@ -112,6 +112,5 @@ public partial class BrivetixApiClient : IBrivetixApiClient
 
     #region Generic
 
-
     #endregion
 }

@@ -10,7 +10,6 @@ using System.Text.Json;
 
 public partial class BrivetixApiClient
 {
-
     private async Task<ApiResponse<FirmaLisansDetailResponse>> CreateFirmaLicenseAsync(
         CreateFirmaLisansRequest request,
         CancellationToken cancellationToken = default)

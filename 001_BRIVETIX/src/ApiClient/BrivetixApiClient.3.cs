@@ -134,7 +134,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadResponseAsync<bool>(response, cancellationToken);
     }
 
-
     /// <summary>
     /// Bulk delete is sent as a POST to "toplu-sil" with the selection in the body; the result is
     /// read as an int.

@@ -55,7 +55,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         return await ReadApiResponseAsync<UygulamaGuncellemeDetailResponse>(response, cancellationToken);
     }
 
-
     public async Task<ApiResponse<bool>> DeleteUygulamaGuncellemeAsync(int id, CancellationToken cancellationToken = default)
     {
         var response = await SendAsync(HttpMethod.Delete, BrivetixApiRoutes.BrivetixIlaclar.UygulamaGuncellemeById(id), cancellationToken, null);

@@ -92,7 +92,6 @@ namespace BRIVETIX.ApiClient
             return PostWithEnvelopeAsync<bool>($"LisansYenilemePaketGuncelle/{id}", request, cancellationToken);
         }
 
-
         public Task<Shared.Models.ApiResponse<EgitimVideoListeResponse>> GetEgitimVideoListeAsync(EgitimVideoListeRequest request, CancellationToken cancellationToken = default)
         {
             return PostWithEnvelopeAsync<EgitimVideoListeResponse>("EgitimVideoListe", request, cancellationToken);
@@ -165,7 +164,6 @@ namespace BRIVETIX.ApiClient
                 "application/octet-stream",
                 cancellationToken);
         }
-
 
         public Task<Shared.Models.ApiResponse<LisansHavaleSiparisDetailResponse>> OnaylaLisansSiparisAsync(int id, CancellationToken cancellationToken = default)
         {

@@ -98,5 +98,4 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         var response = await SendAsync(HttpMethod.Post, StringTable.CachedString82(), cancellationToken, content);
         return await ReadApiResponseAsync<UserDetailResponse>(response, cancellationToken);
     }
-
 }

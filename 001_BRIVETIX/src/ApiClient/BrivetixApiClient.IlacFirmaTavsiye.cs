@@ -8,7 +8,6 @@ namespace BRIVETIX.ApiClient;
 
 public partial class BrivetixApiClient
 {
-
     /// <summary>
     /// İlacı siler.
     /// </summary>
@@ -44,7 +43,6 @@ public partial class BrivetixApiClient
         var response = await SendAsync(HttpMethod.Post, url, cancellationToken, httpContent);
         return await ReadApiResponseAsync<int>(response, cancellationToken);
     }
-
 
     /// <summary>
     /// Lisans siparişine ait belgeyi siler ve güncel sipariş detayını döner.

@@ -27,10 +27,4 @@ public sealed partial class BrivetixApiClient
         var response = await SendAsync(HttpMethod.Get, ApiEndpoints.Legacy.SyncStatus, cancellationToken);
         return await ReadApiResponseAsync<LegacySyncStatusResponse>(response, cancellationToken);
     }
-
-
-
-
-
-
 }

@@ -72,7 +72,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     // Authentication
     // ============================================
 
-
     /// <summary>
     /// JWT token'ın geçerliliğini kontrol eder.
     /// </summary>
@@ -204,7 +203,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
             $"{BuildUserUrl(userId)}/permissions",
             cancellationToken);
     }
-
 
     public async Task<ApiResponse<IReadOnlyList<PermissionCatalogItemResponse>>> GetPermissionCatalogAsync(
         CancellationToken cancellationToken = default)

@@ -10,20 +10,20 @@ public interface IBrivetixApiClient
     Task<ApiResponse<object>> CheckConnectionAsync(int firmaNo, CancellationToken cancellationToken = default);
     Task<ApiResponse<object>> TestRunAsync(CancellationToken cancellationToken = default);
 
-    // J1: connect and check the server
+    // Connect and check the server
     Task<bool> PingAsync(CancellationToken cancellationToken = default);
     Task<bool> CheckServerConnectionAsync(CancellationToken cancellationToken = default);
 
-    // J2: sign in and out of the panel
+    // Sign in and out of the panel
     Task<ApiResponse<LoginResponse>> LoginAsync(string username, string password, bool rememberMe, CancellationToken cancellationToken = default);
     void SetBearerToken(string token);
     Task<ApiResponse<object>> ValidateTokenAsync(CancellationToken cancellationToken = default);
     Task<ApiResponse<object>> RecordPanelLogoutAsync(CancellationToken cancellationToken = default);
 
-    // J3: dashboard summary
+    // Dashboard summary
     Task<ApiResponse<DashboardOzetResponse>> GetDashboardOzetAsync(CancellationToken cancellationToken = default);
 
-    // J4: users, roles and permissions
+    // Users, roles and permissions
     Task<ApiResponse<IReadOnlyList<UserListItemResponse>>> GetUsersAsync(CancellationToken cancellationToken = default);
     Task<ApiResponse<UserDetailResponse>> GetUserByIdAsync(int userId, CancellationToken cancellationToken = default);
     Task<ApiResponse<UserDetailResponse>> CreateUserAsync(CreateUserRequest request, CancellationToken cancellationToken = default);
@@ -38,7 +38,7 @@ public interface IBrivetixApiClient
     Task<ApiResponse<IReadOnlyList<int>>> GetUserIdsByRoleAsync(int roleId, CancellationToken cancellationToken = default);
     Task<ApiResponse<PermissionsResponse>> GetCurrentUserPermissionsAsync(CancellationToken cancellationToken = default);
 
-    // J5: firms and their settings
+    // Firms and their settings
     Task<ApiResponse<FirmaListeResponse>> GetFirmaListeAsync(FirmaListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<FirmaDetailResponse>> GetFirmaByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<FirmaDetailResponse>> CreateFirmaAsync(CreateFirmaRequest request, CancellationToken cancellationToken = default);
@@ -47,14 +47,14 @@ public interface IBrivetixApiClient
     Task<ApiResponse<AyarListeResponse>> GetFirmaAyarAsync(int firmaNo, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> UpdateFirmaAyarAsync(int firmaNo, SaveAyarDegerleriRequest request, CancellationToken cancellationToken = default);
 
-    // J6: firm branches
+    // Firm branches
     Task<ApiResponse<FirmaSubeListeResponse>> GetFirmaSubeListeAsync(FirmaSubeListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<FirmaSubeDetailResponse>> GetFirmaSubeByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<FirmaSubeDetailResponse>> CreateFirmaSubeAsync(CreateFirmaSubeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> UpdateFirmaSubeAsync(int id, CreateFirmaSubeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> DeleteFirmaSubeAsync(int id, CancellationToken cancellationToken = default);
 
-    // J7: client installations (istemci) and their settings
+    // Client installations (istemci) and their settings
     Task<ApiResponse<IstemciListeResponse>> GetIstemciListeAsync(IstemciListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<IstemciDetailResponse>> GetIstemciByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<IstemciDetailResponse>> CreateIstemciAsync(CreateIstemciRequest request, CancellationToken cancellationToken = default);
@@ -63,14 +63,14 @@ public interface IBrivetixApiClient
     Task<ApiResponse<AyarListeResponse>> GetIstemciAyarAsync(int istemciNo, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> UpdateIstemciAyarAsync(int istemciNo, SaveAyarDegerleriRequest request, CancellationToken cancellationToken = default);
 
-    // J8: firm licences
+    // Firm licences
     Task<ApiResponse<FirmaLisansListeResponse>> GetFirmaLisansListeAsync(FirmaLisansListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<FirmaLisansDetailResponse>> GetFirmaLisansByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<FirmaLisansDetailResponse>> CreateFirmaLisansAsync(CreateFirmaLisansRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> UpdateFirmaLisansAsync(int id, CreateFirmaLisansRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> DeleteFirmaLisansAsync(int id, CancellationToken cancellationToken = default);
 
-    // J9: dealers (bayi)
+    // Dealers (bayi)
     Task<ApiResponse<BayiListeResponse>> GetBayiListeAsync(BayiListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<BayiDetailResponse>> GetBayiByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<BayiDetailResponse>> CreateBayiAsync(CreateBayiRequest request, CancellationToken cancellationToken = default);
@@ -86,14 +86,14 @@ public interface IBrivetixApiClient
     Task<ApiResponse<BilgilendirmeDetailResponse>?> BayiBilgilendirmeDetayAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<IReadOnlyList<SelectLookupItemResponse>>?> BayiSelectListAsync(string? search = null, CancellationToken cancellationToken = default);
 
-    // J10: general settings and cache server state
+    // General settings and cache server state
     Task<ApiResponse<GenelAyarListeResponse>> GetGenelAyarListeAsync(CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> UpdateGenelAyarAsync(int id, GenelAyarGuncelleRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<RedisDurumResponse>> GetRedisDurumAsync(CancellationToken cancellationToken = default);
     Task<ApiResponse<RedisBaglantiTestResponse>> RedisBaglantiTestAsync(CancellationToken cancellationToken = default);
     Task<ApiResponse<RedisBaglantiTestResponse>> RedisYenidenBaglanAsync(CancellationToken cancellationToken = default);
 
-    // J11: cache keys
+    // Cache keys
     Task<ApiResponse<RedisKeyListeResponse>> GetRedisKeysAsync(string pattern, int page = 1, int pageSize = 25, bool includeTotal = false, CancellationToken cancellationToken = default);
     Task<ApiResponse<RedisKeyDetailResponse>> GetRedisKeyDetailAsync(string key, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> DeleteRedisKeyAsync(string key, CancellationToken cancellationToken = default);
@@ -103,14 +103,14 @@ public interface IBrivetixApiClient
     Task<ApiResponse<RedisPatternSilResponse>> RedisTemizleTumuAsync(CancellationToken cancellationToken = default);
     Task<ApiResponse<RedisDurumResponse>> RedisCacheDurumAsync(RedisCacheDurumRequest request, CancellationToken cancellationToken = default);
 
-    // J12: drug catalogue
+    // Drug catalogue
     Task<ApiResponse<IlacListeResponse>> GetIlacListeAsync(IlacListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<IlacDetailResponse>> GetIlacByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<IlacDetailResponse>> CreateIlacAsync(CreateIlacRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> UpdateIlacAsync(int id, CreateIlacRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> DeleteIlacAsync(int id, CancellationToken cancellationToken = default);
 
-    // J13: drug recommendations to firms
+    // Drug recommendations to firms
     Task<ApiResponse<IlacFirmaTavsiyeListeResponse>> GetIlacFirmaTavsiyeListeAsync(IlacFirmaTavsiyeListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<IlacFirmaTavsiyeListeResponse>> IlacFirmaTavsiyeListeAsync(IlacFirmaTavsiyeListeRequest? request = null, CancellationToken cancellationToken = default);
     Task<ApiResponse<IlacFirmaTavsiyeDetailResponse>> GetIlacFirmaTavsiyeByIdAsync(int id, CancellationToken cancellationToken = default);
@@ -121,7 +121,7 @@ public interface IBrivetixApiClient
     Task<ApiResponse<int>> BulkDeleteIlacFirmaTavsiyeAsync(IlacFirmaTavsiyeTopluSilRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<IReadOnlyList<int>>> GetIlacFirmaTavsiyeSecimIdsAsync(IlacFirmaTavsiyeSecimIdsRequest request, CancellationToken cancellationToken = default);
 
-    // J14: drug reference tables
+    // Drug reference tables
     Task<ApiResponse<AtcListeResponse>> GetAtcListeAsync(AtcListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<AtcDetailResponse>> GetAtcByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<AtcDetailResponse>> CreateAtcAsync(CreateAtcRequest request, CancellationToken cancellationToken = default);
@@ -187,25 +187,25 @@ public interface IBrivetixApiClient
     Task<ApiResponse<bool>> UpdateIlacUyariOnlemAsync(int id, CreateIlacUyariOnlemRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> DeleteIlacUyariOnlemAsync(int id, CancellationToken cancellationToken = default);
 
-    // J15: consignments (emanet)
+    // Consignments (emanet)
     Task<ApiResponse<EmanetListeResponse>> GetEmanetListeAsync(EmanetListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<EmanetDetailResponse>> GetEmanetByIdAsync(int id, CancellationToken cancellationToken = default);
 
-    // J16: advertisements
+    // Advertisements
     Task<ApiResponse<ReklamlarListeResponse>> GetReklamlarListeAsync(ReklamlarListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<ReklamlarDetailResponse>> GetReklamlarByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<ReklamlarDetailResponse>> CreateReklamlarAsync(CreateReklamlarRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> UpdateReklamlarAsync(int id, CreateReklamlarRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> DeleteReklamlarAsync(int id, CancellationToken cancellationToken = default);
 
-    // J17: announcements
+    // Announcements
     Task<ApiResponse<DuyurularListeResponse>> GetDuyurularListeAsync(DuyurularListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<DuyurularDetailResponse>> GetDuyurularByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<DuyurularDetailResponse>> CreateDuyurularAsync(CreateDuyurularRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> UpdateDuyurularAsync(int id, CreateDuyurularRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> DeleteDuyurularAsync(int id, CancellationToken cancellationToken = default);
 
-    // J18: notices to firms and clients (bilgilendirme)
+    // Notices to firms and clients (bilgilendirme)
     Task<ApiResponse<BilgilendirmeListeResponse>> GetBilgilendirmeListeAsync(BilgilendirmeListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<BilgilendirmeDetailResponse>> GetBilgilendirmeByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<BilgilendirmeDetailResponse>> CreateBilgilendirmeAsync(CreateBilgilendirmeRequest request, CancellationToken cancellationToken = default);
@@ -216,7 +216,7 @@ public interface IBrivetixApiClient
     Task<ApiResponse<bool>> SetBilgilendirmeOkunduAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> CancelBilgilendirmeOkunduAsync(int id, CancellationToken cancellationToken = default);
 
-    // J19: training videos
+    // Training videos
     Task<Shared.Models.ApiResponse<EgitimVideoListeResponse>> GetEgitimVideoListeAsync(EgitimVideoListeRequest request, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<EgitimVideoDetailResponse>> GetEgitimVideoByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<EgitimVideoDetailResponse>> CreateEgitimVideoAsync(SaveEgitimVideoRequest request, CancellationToken cancellationToken = default);
@@ -227,14 +227,14 @@ public interface IBrivetixApiClient
     Task<Shared.Models.ApiResponse<bool>> MoveEgitimVideoDownAsync(int id, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<bool>> UpdateEgitimVideoSiraAsync(int id, UpdateEgitimVideoSiraRequest request, CancellationToken cancellationToken = default);
 
-    // J20: user notifications
+    // User notifications
     Task<ApiResponse<UserBildirimListeResponse>> GetUserBildirimListeAsync(UserBildirimListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<UserBildirimListeResponse>> PostUserBildirimListeAsync(UserBildirimListeRequest? request, CancellationToken cancellationToken = default);
     Task<ApiResponse<UserBildirimDetailResponse>> GetUserBildirimByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> UserBildirimOkunmaDurumDegistirAsync(int userBildirimNo, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> UpdateUserNotificationStatusAsync(int userBildirimNo, CancellationToken cancellationToken = default);
 
-    // J21: application updates
+    // Application updates
     Task<ApiResponse<UygulamaGuncellemeListeResponse>> GetUygulamaGuncellemeListeAsync(UygulamaGuncellemeListeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<UygulamaGuncellemeListeResponse>> PostUygulamaGuncellemeListeAsync(UygulamaGuncellemeListeRequest? request, CancellationToken cancellationToken = default);
     Task<ApiResponse<UygulamaGuncellemeDetailResponse>> GetUygulamaGuncellemeByIdAsync(int id, CancellationToken cancellationToken = default);
@@ -252,7 +252,7 @@ public interface IBrivetixApiClient
     Task<ApiResponse<ClientGuncellemeKontrolResponse>> ClientGuncellemeKontrolAsync(string istemciAnahtar, string mevcutSurum, string? kanal = null, string? platform = null, string? arch = null, CancellationToken cancellationToken = default);
     Task<ApiResponse<KurulumSurumListResponse>> GetKurulumSurumlerAsync(string? kanal = null, string? platform = null, string? arch = null, CancellationToken cancellationToken = default);
 
-    // J22: licence renewal packages
+    // Licence renewal packages
     Task<Shared.Models.ApiResponse<LisansYenilemePaketListeResponse>> GetLisansYenilemePaketListeAsync(LisansYenilemePaketListeRequest request, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<LisansYenilemePaketDetailResponse>> GetLisansYenilemePaketByIdAsync(int id, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<LisansYenilemePaketDetailResponse>> CreateLisansYenilemePaketAsync(SaveLisansYenilemePaketRequest request, CancellationToken cancellationToken = default);
@@ -260,7 +260,7 @@ public interface IBrivetixApiClient
     Task<ApiResponse<bool>> DeleteLisansYenilemePaketAsync(int id, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<IReadOnlyList<ClientLisansYenilemePaketItemResponse>>> GetClientLisansYenilemePaketlerAsync(ClientLisansPaketlerRequest request, CancellationToken cancellationToken = default);
 
-    // J23: licence orders paid by bank transfer
+    // Licence orders paid by bank transfer
     Task<Shared.Models.ApiResponse<ClientLisansSiparisOlusturResponse>> CreateClientLisansSiparisAsync(ClientLisansSiparisOlusturRequest request, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<LisansHavaleSiparisListeResponse>> GetLisansSiparisListeAsync(LisansHavaleSiparisListeRequest request, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<LisansHavaleSiparisDetailResponse>> GetLisansSiparisByIdAsync(int id, CancellationToken cancellationToken = default);
@@ -272,7 +272,7 @@ public interface IBrivetixApiClient
     Task<(Stream Stream, string ContentType, string FileName)> DownloadLisansSiparisBelgeAsync(int id, CancellationToken cancellationToken = default);
     Task<ApiResponse<LisansHavaleSiparisDetailResponse>> VerifyLisansHavaleSiparisExcelAsync(Stream fileStream, string fileName, int id, CancellationToken cancellationToken = default);
 
-    // J24: prescription panel
+    // Prescription panel
     Task<Shared.Models.ApiResponse<RecetePanelListeResponse>> GetRecetePanelListeAsync(RecetePanelListeRequest request, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<RecetePanelOzetResponse>> GetRecetePanelOzetAsync(RecetePanelOzetRequest request, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<RecetePanelDetailResponse>> GetRecetePanelByIdAsync(int id, CancellationToken cancellationToken = default);
@@ -280,7 +280,7 @@ public interface IBrivetixApiClient
     Task<Shared.Models.ApiResponse<IReadOnlyList<RecetePanelFiltreItemResponse>>> GetRecetePanelFirmalarAsync(int? ilNo, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<IReadOnlyList<RecetePanelFiltreItemResponse>>> GetRecetePanelSubelerAsync(int firmaNo, CancellationToken cancellationToken = default);
 
-    // J25: manual sending of prescriptions to Vademecum
+    // Manual sending of prescriptions to Vademecum
     Task<ApiResponse<IReadOnlyList<FirmaManuelVademecumIlceItemResponse>>> GetFirmaManuelVademecumIllerAsync(CancellationToken cancellationToken = default);
     Task<ApiResponse<IReadOnlyList<FirmaManuelVademecumIlceItemResponse>>> GetFirmaManuelVademecumIlcelerAsync(int ilNo, CancellationToken cancellationToken = default);
     Task<ApiResponse<FirmaManuelVademecumFirmalarResponse>> GetFirmaManuelVademecumFirmalarAsync(int? ilNo, int? ilceNo, string? search, int page, int pageSize, CancellationToken cancellationToken = default);
@@ -289,7 +289,7 @@ public interface IBrivetixApiClient
     Task<ApiResponse<object>> FirmaManuelVademecumBaslatSecilenReceteleriGonderAsync(int firmaNo, IReadOnlyList<int> receteNoListesi, CancellationToken cancellationToken = default);
     Task<ApiResponse<FirmaManuelVademecumGonderimDurumResponse>> FirmaManuelVademecumGonderimDurumAsync(int firmaNo, CancellationToken cancellationToken = default);
 
-    // J26: Vademecum accounts of firms
+    // Vademecum accounts of firms
     Task<ApiResponse<VademecumHesapYonetimiListeResponse>> GetVademecumHesabiOlmayanlarAsync(int? ilNo, int? ilceNo, string? search, int page, int pageSize, CancellationToken cancellationToken = default);
     Task<ApiResponse<VademecumHesapYonetimiListeResponse>> GetVademecumHesabiOlanlarAsync(int? ilNo, int? ilceNo, string? search, int page, int pageSize, CancellationToken cancellationToken = default);
     Task<ApiResponse<VademecumHesapYonetimiListeResponse>> GetVademecumOlusturulamayanlarAsync(int? ilNo, int? ilceNo, string hataTipi, string? search, int page, int pageSize, CancellationToken cancellationToken = default);
@@ -300,7 +300,7 @@ public interface IBrivetixApiClient
     Task<ApiResponse<bool>> VademecumGuncelleFirmaBilgiAsync(int firmaNo, string telefon, string cepTelefon, string ePosta, string vergiNumarasi, CancellationToken cancellationToken = default);
     Task<ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse>> GetVademecumHataDetayAsync(int firmaNo, CancellationToken cancellationToken = default);
 
-    // J27: firms' data-sending settings
+    // Firms' data-sending settings
     Task<ApiResponse<FirmaVeriGonderimListeResponse>> GetFirmaVeriGonderimListeAsync(int? ilNo, string? lisansDurum, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> FirmaToggleVeriGonderimAsync(int id, bool veriGonderebilir, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> FirmaSetReceteBeklemeAraligiAsync(int id, int? minSn, int? maxSn, CancellationToken cancellationToken = default);
@@ -309,7 +309,7 @@ public interface IBrivetixApiClient
     Task<ApiResponse<int>> FirmaTopluGonderimAyarlariAsync(bool? veriGonderebilir, int? minSn, int? maxSn, DateTime? tarih, IReadOnlyList<int> firmaNoListesi, CancellationToken cancellationToken = default);
     Task<ApiResponse<FirmaVeriGonderimListeResponse>> GetVeriGonderimListesiAsync(int? ilNo, string? lisansDurum, CancellationToken cancellationToken = default);
 
-    // J28: desktop client: account and settings
+    // Desktop client: account and settings
     Task<Shared.Models.ApiResponse<ClientHesapResponse>> GetClientHesapAsync(string istemciAnahtar, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<bool>> UpdateClientHesapAsync(ClientHesapUpdateRequest request, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<IReadOnlyList<IlIlceLookupItemResponse>>> GetClientHesapIllerAsync(CancellationToken cancellationToken = default);
@@ -323,7 +323,7 @@ public interface IBrivetixApiClient
     Task<ApiResponse<SyncAyarDefaultsResponse>> SyncClientAyarDefaultsAsync(ClientAyarRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<ClientFirmaVeriGonderimResponse>> GetClientFirmaVeriGonderimAsync(string istemciAnahtar, CancellationToken cancellationToken = default);
 
-    // J29: desktop client: drug information and feedback
+    // Desktop client: drug information and feedback
     Task<ApiResponse<ClientIlacAraResponse>> SearchClientIlacAsync(ClientIlacAraRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<ClientIlacBilgilendirmeResponse>> GetClientIlacBilgilendirmeAsync(ClientIlacBilgilendirmeRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<ClientIlacKullanimBilgiResponse>> GetClientIlacKullanimBilgiAsync(ClientIlacKullanimBilgiRequest request, CancellationToken cancellationToken = default);
@@ -335,18 +335,18 @@ public interface IBrivetixApiClient
     Task<ApiResponse<ClientIlacGeriBildirimResponse>> CreateClientIlacGeriBildirimAsync(ClientIlacGeriBildirimRequest request, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<ClientIlacGeriBildirimDurumResponse>> GetClientIlacGeriBildirimDurumAsync(ClientIlacGeriBildirimDurumRequest request, CancellationToken cancellationToken = default);
 
-    // J30: desktop client: prescriptions
+    // Desktop client: prescriptions
     Task<ApiResponse<ClientReceteKaydetResponse>> SaveClientReceteAsync(ClientReceteKaydetRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<IReadOnlyList<ClientReceteOzetResponse>>> GetClientReceteListeAsync(string istemciAnahtar, int take = 50, CancellationToken cancellationToken = default);
     Task<ApiResponse<ClientReceteDetayResponse>> GetClientReceteByIdAsync(string istemciAnahtar, int receteNo, CancellationToken cancellationToken = default);
 
-    // J31: desktop client: notices and consignments
+    // Desktop client: notices and consignments
     Task<ApiResponse<ClientBilgilendirmeListeResponse>> GetClientBilgilendirmeListeAsync(string istemciAnahtar, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> MarkClientBilgilendirmeOkunduAsync(int bilgilendirmeNo, ClientBilgilendirmeOkunduRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<bool>> SetClientBilgilendirmeOkunduAsync(int bilgilendirmeNo, ClientBilgilendirmeOkunduRequest request, CancellationToken cancellationToken = default);
     Task<Shared.Models.ApiResponse<ClientEmanetVerResponse>> CreateClientEmanetVerAsync(ClientEmanetVerRequest request, CancellationToken cancellationToken = default);
 
-    // J32: legacy data sync
+    // Legacy data sync
     Task<ApiResponse<LegacySyncStatusResponse>> GetLegacySyncStatusAsync(CancellationToken cancellationToken = default);
     Task<ApiResponse<LegacySyncDryRunResponse>> LegacySyncDryRunAsync(LegacySyncDryRunRequest request, CancellationToken cancellationToken = default);
     Task<ApiResponse<LegacySyncStartResponse>> LegacySyncStartAsync(LegacySyncStartRequest request, CancellationToken cancellationToken = default);
