@@ -33,10 +33,7 @@ public sealed partial class StandIn
             return ProfilFoto((await r.ReadFormAsync())[GlobalConstants.MultipartFormData.IstemciAnahtar].ToString(), form);
         });
         _app.MapGet($"{GlobalConstants.Endpoints.ClientProfilesUploadPhoto}/{{istemciAnahtar}}", (string istemciAnahtar) =>
-        {
-            lock (_files)
-                return _files.TryGetValue($"foto:{istemciAnahtar}", out var f) ? Results.File(f.Bytes, "image/jpeg", f.Name) : Missing("Fotoğraf");
-        });
+            Dosya($"foto:{istemciAnahtar}", "Fotoğraf", "image/jpeg"));
         _app.MapGet(BrivetixApiRoutes.BrivetixClient.FirmaAyarListe, (string istemciAnahtar) =>
             IstemciByKey(istemciAnahtar) is { } i ? Env(AyarListe($"firma:{Store.Int(i, "firmaNo")}")) : Missing("İstemci"));
         _app.MapPost(BrivetixApiRoutes.BrivetixClient.FirmaAyarKaydet, async (HttpRequest r) =>

@@ -131,13 +131,7 @@ public sealed partial class StandIn
                 _files[$"siparis:{id}"] = file;
             return Env(_store.Update("siparis", id, Obj(("belgeDosyaAdi", file.Name))));
         });
-        _app.MapGet("LisansSiparisBelgeIndir/{id:int}", (int id) =>
-        {
-            lock (_files)
-                return _files.TryGetValue($"siparis:{id}", out var f)
-                    ? Results.File(f.Bytes, new FileExtensionContentTypeProvider().TryGetContentType(f.Name, out var type) ? type : "application/octet-stream", f.Name)
-                    : Missing("Belge");
-        });
+        _app.MapGet("LisansSiparisBelgeIndir/{id:int}", (int id) => Dosya($"siparis:{id}", "Belge"));
         _app.MapDelete($"{GlobalConstants.Endpoints.LisansHavaleSiparisDetail}/{{id:int}}/belge", (int id) =>
         {
             lock (_files)
@@ -185,12 +179,15 @@ public sealed partial class StandIn
         return Env(_store.Update("siparis", id, fields));
     }
 
-    private IResult Indir(int no)
+    private IResult Indir(int no) => Dosya($"guncelleme:{no}", "Güncelleme dosyası", "application/octet-stream");
+
+    /// <summary>A kept file under its name, of the given type or else the one its name implies; 404 where there is none.</summary>
+    private IResult Dosya(string key, string what, string? contentType = null)
     {
         lock (_files)
-            return _files.TryGetValue($"guncelleme:{no}", out var file)
-                ? Results.File(file.Bytes, "application/octet-stream", file.Name)
-                : Missing("Güncelleme dosyası");
+            return _files.TryGetValue(key, out var file)
+                ? Results.File(file.Bytes, contentType ?? (new FileExtensionContentTypeProvider().TryGetContentType(file.Name, out var type) ? type : "application/octet-stream"), file.Name)
+                : Missing(what);
     }
 
     private List<int> Atanmis(int guncellemeNo) =>
