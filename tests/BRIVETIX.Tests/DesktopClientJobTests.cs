@@ -60,8 +60,11 @@ public class DesktopClientJobTests(DesktopClientFixture api) : IClassFixture<Des
         var firma = Assert.Single((await client.GetFirmaManuelVademecumFirmalarAsync(35, 3501, "v-1", 1, 10)).Data!.Items);
         Assert.Equal((firmaNo, 2), (firma.Id, firma.ReceteSayisi));
 
-        Assert.True((await client.FirmaManuelVademecumBaslatSecilenReceteleriGonderAsync(firmaNo, [a])).Success);
+        var (_, baskaFirma) = await Installation("v-2", 35);
+        var baska = (await client.SaveClientReceteAsync(Recete("v-2", "C3", 30m))).Data!.ReceteNo;
+        Assert.True((await client.FirmaManuelVademecumBaslatSecilenReceteleriGonderAsync(firmaNo, [a, baska])).Success);
         Assert.Equal([true, false], (await client.GetFirmaManuelVademecumRecetelerAsync(firmaNo)).Data!.Receteler.OrderBy(r => r.ReceteNo).Select(r => r.Gonderildi));
+        Assert.False(Assert.Single((await client.GetFirmaManuelVademecumRecetelerAsync(baskaFirma)).Data!.Receteler).Gonderildi);
         Assert.True((await client.FirmaManuelVademecumBaslatGonderimAsync(firmaNo)).Success);
         var durum = (await client.FirmaManuelVademecumGonderimDurumAsync(firmaNo)).Data!;
         Assert.Equal(("Tamamlandi", 1, 1), (durum.Durum, durum.ToplamRecete, durum.GonderilenRecete));

@@ -405,6 +405,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     {
         var request = new FirmaManuelVademecumFirmalarRequest
         {
+            FirmaNo = firmaNo,
             ReceteNoListesi = receteNoListesi
         };
         return await PostAsync<FirmaManuelVademecumFirmalarRequest, object>(

@@ -5,6 +5,7 @@ namespace BRIVETIX.Shared.Models.Requests;
 /// </summary>
 public sealed class FirmaManuelVademecumFirmalarRequest
 {
+    public int FirmaNo { get; set; }
     public int? IlNo { get; set; }
     public int? IlceNo { get; set; }
     public string? Search { get; set; }
