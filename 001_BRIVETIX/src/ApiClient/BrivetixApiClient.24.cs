@@ -88,7 +88,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         using var req = new HttpRequestMessage(HttpMethod.Get, url);
         // ResponseHeadersRead returns once headers arrive, so the body is streamed in chunks
         // rather than buffered, and Content-Length is known before reading.
-        var response = await _httpClient.SendAsync(req, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+        using var response = await _httpClient.SendAsync(req, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
         // A non-success status throws before the target file is opened, so an existing file at
         // that path is left untouched.
         response.EnsureSuccessStatusCode();

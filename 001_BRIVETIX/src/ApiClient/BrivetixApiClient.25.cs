@@ -121,7 +121,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
             using var request = new HttpRequestMessage(HttpMethod.Get, "/api/office-application/status");
             // Any response counts as reachable, whatever its status code; only a transport failure
             // or the 5-second limit gives false. Completing on headers avoids waiting for a body.
-            HttpResponseMessage response = await _httpClient.SendAsync(request,
+            using HttpResponseMessage response = await _httpClient.SendAsync(request,
                 HttpCompletionOption.ResponseHeadersRead, cts.Token);
             _ = response.StatusCode;
             return true;

@@ -120,7 +120,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // Calls the HttpClient directly with ResponseHeadersRead, so the body is streamed to disk
         // instead of being buffered whole in memory. On a non-success status the method returns
         // null rather than an ApiResponse, so callers must check for null.
-        var httpResponse = await _httpClient.GetAsync(url, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+        using var httpResponse = await _httpClient.GetAsync(url, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
         if (!httpResponse.IsSuccessStatusCode)
         {
             return null;
