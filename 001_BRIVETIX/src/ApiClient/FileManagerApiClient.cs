@@ -101,7 +101,7 @@ public class FileManagerApiClient : IFileManagerApiClient
         request.Content = content;
         request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-        var response = await _http.SendAsync(request, cancellationToken);
+        using var response = await _http.SendAsync(request, cancellationToken);
         var json = await response.Content.ReadAsStringAsync(cancellationToken);
         if (string.IsNullOrWhiteSpace(json))
         {
@@ -112,8 +112,16 @@ public class FileManagerApiClient : IFileManagerApiClient
             };
         }
 
-        return JsonSerializer.Deserialize<ApiResponse<T>>(json, JsonOptions)
-               ?? new ApiResponse<T> { Success = false, Message = "Yanıt ayrıştırılamadı." };
+        try
+        {
+            return JsonSerializer.Deserialize<ApiResponse<T>>(json, JsonOptions)
+                   ?? new ApiResponse<T> { Success = false, Message = "Yanıt ayrıştırılamadı." };
+        }
+        catch (JsonException) when (!response.IsSuccessStatusCode)
+        {
+            // An error page that is not JSON, e.g. from a proxy, becomes a failed response.
+            return new ApiResponse<T> { Success = false, Message = $"Sunucu hata döndü (HTTP {(int)response.StatusCode})." };
+        }
     }
 
     private static readonly JsonSerializerOptions JsonOptions = new()
