@@ -264,8 +264,9 @@ public sealed partial class StandIn
         _app.MapPost(ApiRoutes.FirmaManuelVademecumBaslatSecilenReceteleriGonderPath, async (HttpRequest r) =>
         {
             var body = await Body(r);
+            var firmaNo = Store.Int(body, "firmaNo");
             var receteler = Ints(body["receteNoListesi"]).Select(no => _store.Get("recete", no)).OfType<JsonObject>()
-                .Where(x => Store.Int(x, "firmaNo") == Store.Int(body, "firmaNo")).ToList();
+                .Where(x => Store.Int(x, "firmaNo") == firmaNo).ToList();
             return receteler.Count == 0 ? Env(null, "Seçilen reçeteler bulunamadı.", false) : Env(Arr(Gonder(receteler)));
         });
         _app.MapPost(ApiRoutes.FirmaManuelVademecumGonderimDurumPath, async (HttpRequest r) =>
