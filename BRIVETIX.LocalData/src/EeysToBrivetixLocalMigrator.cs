@@ -34,7 +34,7 @@ public static class EeysToBrivetixLocalMigrator
             if (!TableExists(source, "LocalReceteler"))
                 return;
 
-            var receteler = ReadRecetes(source);
+            var receteler = ReadReceteler(source);
             if (receteler.Count == 0)
                 return;
 
@@ -115,7 +115,7 @@ public static class EeysToBrivetixLocalMigrator
         return names;
     }
 
-    private static List<LocalRecete> ReadRecetes(SqliteConnection conn)
+    private static List<LocalRecete> ReadReceteler(SqliteConnection conn)
     {
         var columns = GetColumnNames(conn, "LocalReceteler");
         using var cmd = conn.CreateCommand();
@@ -287,7 +287,7 @@ public static class EeysToBrivetixLocalMigrator
             long l => l != 0,
             int n => n != 0,
             string s when bool.TryParse(s, out var b) => b,
-            string s2 when int.TryParse(s2, out var n) => n != 0,
+            string s when int.TryParse(s, out var n) => n != 0,
             _ => Convert.ToInt32(v) != 0,
         };
     }

@@ -1,5 +1,6 @@
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
+using SQLitePCL;
 
 namespace BRIVETIX.LocalData;
 
@@ -45,20 +46,20 @@ public static class LocalDbBootstrap
                     // Each column is added only when it is missing, so a new database made by
                     // EnsureCreated and an older one both pass.
                     EnsureLatestColumns(ctx);
-                    EnsureSequenceTable(ctx);
+                    EnsureJournalModeAndBarkodIslem(ctx);
                     EeysToBrivetixLocalMigrator.TryMigrateIfTargetEmpty();
                     _ready = true;
                     return;
                 }
-                catch (SqliteException s) when (IsTransientSqliteIo(s) && attempt < 5)
+                catch (SqliteException ex) when (IsTransientSqliteIo(ex) && attempt < 5)
                 {
-                    last = s;
+                    last = ex;
                     LocalDbPaths.TryClearStaleSidecars();
                     Thread.Sleep(150 * attempt);
                 }
-                catch (SqliteException s) when (IsTransientSqliteIo(s))
+                catch (SqliteException ex) when (IsTransientSqliteIo(ex))
                 {
-                    last = s;
+                    last = ex;
                     LocalDbPaths.TryClearStaleSidecars();
                 }
             }
@@ -71,30 +72,26 @@ public static class LocalDbBootstrap
 
     private static bool IsTransientSqliteIo(SqliteException e)
     {
-        var code = e.SqliteErrorCode;
-        // SQLite result codes: 5 is SQLITE_BUSY, 10 is SQLITE_IOERR, and 261 is its extended form
-        // SQLITE_BUSY_RECOVERY.
-        return code is 5 or 10 or 261;
+        return e.SqliteErrorCode is raw.SQLITE_BUSY or raw.SQLITE_IOERR or raw.SQLITE_BUSY_RECOVERY;
     }
 
     private static void EnsureLatestColumns(BrivetixLocalDbContext ctx)
     {
-        Ensure(ctx, "ReceteNo", "INTEGER NULL", "LocalIcd10Tanilari");
-        Ensure(ctx, "Tarih", "TEXT NULL", "LocalIcd10Tanilari");
-        Ensure(ctx, "KarekodDurumu", "TEXT NULL", "LocalReceteler");
-        Ensure(ctx, "SiraliDagitim", "INTEGER NULL", "LocalReceteler");
+        EnsureColumn(ctx, "ReceteNo", "INTEGER NULL", "LocalIcd10Tanilari");
+        EnsureColumn(ctx, "Tarih", "TEXT NULL", "LocalIcd10Tanilari");
+        EnsureColumn(ctx, "KarekodDurumu", "TEXT NULL", "LocalReceteler");
+        EnsureColumn(ctx, "SiraliDagitim", "INTEGER NULL", "LocalReceteler");
     }
 
-    private static void EnsureSequenceTable(BrivetixLocalDbContext ctx)
+    private static void EnsureJournalModeAndBarkodIslem(BrivetixLocalDbContext ctx)
     {
-        // sqlite_sequence is not created here: SQLite makes it itself for the AUTOINCREMENT keys.
         // Switches from WAL to rollback-journal mode, so later sessions stop creating -wal/-shm
         // files.
         ctx.Database.ExecuteSqlRaw("PRAGMA journal_mode=DELETE;");
-        Ensure(ctx, "BarkodIslem", "INTEGER NULL");
+        EnsureColumn(ctx, "BarkodIslem", "INTEGER NULL");
     }
 
-    private static void Ensure(BrivetixLocalDbContext ctx, string column, string typeAndNullability, string table = "LocalReceteIlaclari")
+    private static void EnsureColumn(BrivetixLocalDbContext ctx, string column, string typeAndNullability, string table = "LocalReceteIlaclari")
     {
         var conn = ctx.Database.GetDbConnection();
         // Closes the connection afterward only if this method opened it, so a connection EF

@@ -21,7 +21,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         var payload = request ?? new GuncellemeFirmaAtamaListeRequest();
         var content = new StringContent(JsonSerializer.Serialize(payload, JsonOptions), Encoding.UTF8, Resources.StringTable.CachedString19());
         var response = await SendAsync(HttpMethod.Post, $"{Resources.StringTable.CachedString101()}{id}{Resources.StringTable.CachedString162()}", cancellationToken, content);
-        return await ReadWrappedAsync<IReadOnlyList<int>>(response, cancellationToken);
+        return await ReadApiResponseAsync<IReadOnlyList<int>>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<GuncellemeFirmaAtamaListeResponse>> GuncellemeFirmaAtamaAsync(int id, GuncellemeFirmaAtamaListeRequest? request = null, CancellationToken cancellationToken = default)
@@ -29,13 +29,13 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         var payload = request ?? new GuncellemeFirmaAtamaListeRequest();
         var content = new StringContent(JsonSerializer.Serialize(payload, JsonOptions), Encoding.UTF8, Resources.StringTable.CachedString19());
         var response = await SendAsync(HttpMethod.Post, $"{Resources.StringTable.CachedString101()}{id}{Resources.StringTable.CachedString163()}", cancellationToken, content);
-        return await ReadWrappedAsync<GuncellemeFirmaAtamaListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<GuncellemeFirmaAtamaListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<IReadOnlyList<FirmaGuncellemeAtamaResponse>>> GetirTümFirmaAtamalarıAsync(int id, CancellationToken cancellationToken = default)
     {
         var response = await SendAsync(HttpMethod.Get, $"{Resources.StringTable.CachedString101()}{id}{Resources.StringTable.CachedString161()}", cancellationToken);
-        return await ReadWrappedAsync<IReadOnlyList<FirmaGuncellemeAtamaResponse>>(response, cancellationToken);
+        return await ReadApiResponseAsync<IReadOnlyList<FirmaGuncellemeAtamaResponse>>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<IlacFirmaTavsiyeListeResponse>> IlacFirmaTavsiyeListeAsync(IlacFirmaTavsiyeListeRequest? request = null, CancellationToken cancellationToken = default)
@@ -45,25 +45,25 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // Unlike the other calls, this path and its content type come from ApiClientConstants
         // instead of the string table, so changing the base address must be done in both places.
         var response = await SendAsync(HttpMethod.Post, $"{ApiClientConstants.BaseUrl}/IlacFirmaTavsiye/Liste", cancellationToken, content);
-        return await ReadWrappedAsync<IlacFirmaTavsiyeListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<IlacFirmaTavsiyeListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<IlacFirmaTavsiyeDetailResponse>> IlacFirmaTavsiyeDetailAsync(int id, CancellationToken cancellationToken = default)
     {
         var response = await SendAsync(HttpMethod.Get, $"{Resources.StringTable.CachedString93()}{id}", cancellationToken);
-        return await ReadWrappedAsync<IlacFirmaTavsiyeDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<IlacFirmaTavsiyeDetailResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<IlacDetailResponse>> IlacDetailAsync(int id, CancellationToken cancellationToken = default)
     {
         var response = await SendAsync(HttpMethod.Get, $"{Resources.StringTable.CachedString92()}{id}", cancellationToken);
-        return await ReadWrappedAsync<IlacDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<IlacDetailResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<GenelAyarListeResponse>> GenelAyarListeAsync(CancellationToken cancellationToken = default)
     {
         var response = await SendAsync(HttpMethod.Get, Resources.StringTable.CachedString160(), cancellationToken);
-        return await ReadWrappedAsync<GenelAyarListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<GenelAyarListeResponse>(response, cancellationToken);
     }
 
     /// <summary>
@@ -91,6 +91,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // parameters, so the URL only carries a query part when at least one filter was set.
         var url = $"{Resources.StringTable.CachedString157()}{(queryParams.Count > 0 ? Resources.StringTable.CachedString159() + string.Join(Resources.StringTable.CachedString151(), queryParams) : Resources.StringTable.CachedString158())}";
         var response = await SendAsync(HttpMethod.Get, url, cancellationToken);
-        return await ReadWrappedAsync<FirmaVeriGonderimListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<FirmaVeriGonderimListeResponse>(response, cancellationToken);
     }
 }

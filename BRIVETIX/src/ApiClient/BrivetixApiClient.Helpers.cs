@@ -8,7 +8,7 @@ namespace BRIVETIX.ApiClient;
 
 /// <summary>
 /// İstemcinin ortak gönderme ve okuma yardımcıları. Yanıtların tümü
-/// <see cref="ReadApiResponseAsync{T}"/> ile okunur; diğer okuma adları ona yönlenir.
+/// <see cref="ReadApiResponseAsync{T}"/> ile okunur.
 /// </summary>
 public partial class BrivetixApiClient
 {
@@ -49,15 +49,6 @@ public partial class BrivetixApiClient
 
     private static ApiResponse<T> ParseResponse<T>(HttpStatusCode statusCode, string body) =>
         ReadApiResponseAsync<T>(new HttpResponseMessage(statusCode) { Content = new StringContent(body) }, CancellationToken.None).GetAwaiter().GetResult();
-
-    private static Task<ApiResponse<T>> ReadResponseAsync<T>(HttpResponseMessage response, CancellationToken cancellationToken) =>
-        ReadApiResponseAsync<T>(response, cancellationToken);
-
-    private static Task<ApiResponse<T>> ReadWrappedAsync<T>(HttpResponseMessage response, CancellationToken cancellationToken) =>
-        ReadApiResponseAsync<T>(response, cancellationToken);
-
-    private static Task<ApiResponse<T>> ReadResultAsync<T>(HttpResponseMessage response, CancellationToken cancellationToken) =>
-        ReadApiResponseAsync<T>(response, cancellationToken);
 
     /// <summary>İsteği gönderir; oturum jetonu varsa <c>Bearer</c> olarak ekler.</summary>
     private async Task<HttpResponseMessage> SendRawAsync(HttpMethod method, string requestUri, CancellationToken cancellationToken, HttpContent? content = null)

@@ -21,9 +21,9 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // as the other routes are, so changing ApiBasePath leaves these three calls where they
         // were.
         using var response = await _httpClient.GetAsync($"/api/redis/keys?pattern={Uri.EscapeDataString(pattern ?? string.Empty)}&page={page}&pageSize={pageSize}{query}", cancellationToken);
-        // Every call disposes its HttpResponseMessage via "using" only after ReadResponseAsync has
+        // Every call disposes its HttpResponseMessage via "using" only after ReadApiResponseAsync has
         // finished, so the body must be fully read inside that call.
-        return await ReadResponseAsync<RedisKeyListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<RedisKeyListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<RedisKeyDetailResponse>> GetRedisKeyDetailAsync(string key, CancellationToken cancellationToken = default)
@@ -32,7 +32,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // segment instead of splitting the route; unlike the pattern, a null key is not replaced
         // and is passed straight to Uri.EscapeDataString.
         using var response = await _httpClient.GetAsync($"/api/redis/keys/{Uri.EscapeDataString(key)}", cancellationToken);
-        return await ReadResponseAsync<RedisKeyDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<RedisKeyDetailResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<bool>> DeleteRedisKeyAsync(string key, CancellationToken cancellationToken = default)
@@ -40,7 +40,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // Uses the same escaped single-segment key path as the detail call, so a key that can be
         // read can also be deleted by the same string.
         using var response = await _httpClient.DeleteAsync($"/api/redis/keys/{Uri.EscapeDataString(key)}", cancellationToken);
-        return await ReadResponseAsync<bool>(response, cancellationToken);
+        return await ReadApiResponseAsync<bool>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<RedisPatternSilResponse>> RedisPatternSilAsync(RedisPatternSilRequest request, CancellationToken cancellationToken = default)
@@ -48,7 +48,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // Pattern deletion goes through a JSON body rather than the query string, so the pattern
         // needs no URL escaping here.
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/redis/pattern-sil", request, cancellationToken);
-        return await ReadResponseAsync<RedisPatternSilResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<RedisPatternSilResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<RedisPatternSilResponse>> RedisTemizlePrefixAsync(CancellationToken cancellationToken = default)
@@ -56,7 +56,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // An empty JSON object is posted because the call carries no parameters, yet the endpoint
         // is a POST; the body serializes as "{}".
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/redis/temizle", new { }, cancellationToken);
-        return await ReadResponseAsync<RedisPatternSilResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<RedisPatternSilResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<RedisPatternSilResponse>> RedisTemizleTumuAsync(CancellationToken cancellationToken = default)
@@ -64,13 +64,13 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // Same empty body as the prefix cleanup, but this targets the "temizle-tum" route; both
         // return the same RedisPatternSilResponse shape.
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/redis/temizle-tum", new { }, cancellationToken);
-        return await ReadResponseAsync<RedisPatternSilResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<RedisPatternSilResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<RedisDurumResponse>> RedisCacheDurumAsync(RedisCacheDurumRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/redis/durum", request, cancellationToken);
-        return await ReadResponseAsync<RedisDurumResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<RedisDurumResponse>(response, cancellationToken);
     }
     #endregion
 
@@ -82,19 +82,19 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     public async Task<ApiResponse<IlacListeResponse>> GetIlacListeAsync(IlacListeRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/ilaclisteleri/ara", request, cancellationToken);
-        return await ReadResponseAsync<IlacListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<IlacListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<IlacDetailResponse>> GetIlacByIdAsync(int id, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.GetAsync($"{ApiBasePath}/ilaclisteleri/{id}", cancellationToken);
-        return await ReadResponseAsync<IlacDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<IlacDetailResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<IlacDetailResponse>> CreateIlacAsync(CreateIlacRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/ilaclisteleri", request, cancellationToken);
-        return await ReadResponseAsync<IlacDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<IlacDetailResponse>(response, cancellationToken);
     }
 
     /// <summary>
@@ -104,7 +104,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     public async Task<ApiResponse<bool>> UpdateIlacAsync(int id, CreateIlacRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PutAsJsonAsync($"{ApiBasePath}/ilaclisteleri/{id}", request, cancellationToken);
-        return await ReadResponseAsync<bool>(response, cancellationToken);
+        return await ReadApiResponseAsync<bool>(response, cancellationToken);
     }
 
     #endregion
@@ -113,25 +113,25 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     public async Task<ApiResponse<IlacFirmaTavsiyeListeResponse>> GetIlacFirmaTavsiyeListeAsync(IlacFirmaTavsiyeListeRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/ilacfirmatavsiyeleri/ara", request, cancellationToken);
-        return await ReadResponseAsync<IlacFirmaTavsiyeListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<IlacFirmaTavsiyeListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<IlacFirmaTavsiyeDetailResponse>> GetIlacFirmaTavsiyeByIdAsync(int id, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.GetAsync($"{ApiBasePath}/ilacfirmatavsiyeleri/{id}", cancellationToken);
-        return await ReadResponseAsync<IlacFirmaTavsiyeDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<IlacFirmaTavsiyeDetailResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<IlacFirmaTavsiyeDetailResponse>> CreateIlacFirmaTavsiyeAsync(CreateIlacFirmaTavsiyeRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/ilacfirmatavsiyeleri", request, cancellationToken);
-        return await ReadResponseAsync<IlacFirmaTavsiyeDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<IlacFirmaTavsiyeDetailResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<bool>> UpdateIlacFirmaTavsiyeAsync(int id, CreateIlacFirmaTavsiyeRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PutAsJsonAsync($"{ApiBasePath}/ilacfirmatavsiyeleri/{id}", request, cancellationToken);
-        return await ReadResponseAsync<bool>(response, cancellationToken);
+        return await ReadApiResponseAsync<bool>(response, cancellationToken);
     }
 
     /// <summary>
@@ -141,7 +141,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     public async Task<ApiResponse<int>> DeleteIlacFirmaTavsiyeBulkAsync(IlacFirmaTavsiyeTopluSilRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/ilacfirmatavsiyeleri/toplu-sil", request, cancellationToken);
-        return await ReadResponseAsync<int>(response, cancellationToken);
+        return await ReadApiResponseAsync<int>(response, cancellationToken);
     }
 
     /// <summary>
@@ -150,7 +150,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     public async Task<ApiResponse<IReadOnlyList<int>>> GetIlacFirmaTavsiyeSecimIdsAsync(IlacFirmaTavsiyeSecimIdsRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/ilacfirmatavsiyeleri/secim-ids", request, cancellationToken);
-        return await ReadResponseAsync<IReadOnlyList<int>>(response, cancellationToken);
+        return await ReadApiResponseAsync<IReadOnlyList<int>>(response, cancellationToken);
     }
     #endregion
 
@@ -162,13 +162,13 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     public async Task<ApiResponse<EmanetListeResponse>> GetEmanetListeAsync(EmanetListeRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/emanetler/ara", request, cancellationToken);
-        return await ReadResponseAsync<EmanetListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<EmanetListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<EmanetDetailResponse>> GetEmanetByIdAsync(int id, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.GetAsync($"{ApiBasePath}/emanetler/{id}", cancellationToken);
-        return await ReadResponseAsync<EmanetDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<EmanetDetailResponse>(response, cancellationToken);
     }
     #endregion
 
@@ -176,31 +176,31 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     public async Task<ApiResponse<ReklamlarListeResponse>> GetReklamlarListeAsync(ReklamlarListeRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/reklamlar/ara", request, cancellationToken);
-        return await ReadResponseAsync<ReklamlarListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<ReklamlarListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<ReklamlarDetailResponse>> GetReklamlarByIdAsync(int id, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.GetAsync($"{ApiBasePath}/reklamlar/{id}", cancellationToken);
-        return await ReadResponseAsync<ReklamlarDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<ReklamlarDetailResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<ReklamlarDetailResponse>> CreateReklamlarAsync(CreateReklamlarRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/reklamlar", request, cancellationToken);
-        return await ReadResponseAsync<ReklamlarDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<ReklamlarDetailResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<bool>> UpdateReklamlarAsync(int id, CreateReklamlarRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PutAsJsonAsync($"{ApiBasePath}/reklamlar/{id}", request, cancellationToken);
-        return await ReadResponseAsync<bool>(response, cancellationToken);
+        return await ReadApiResponseAsync<bool>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<bool>> DeleteReklamlarAsync(int id, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.DeleteAsync($"{ApiBasePath}/reklamlar/{id}", cancellationToken);
-        return await ReadResponseAsync<bool>(response, cancellationToken);
+        return await ReadApiResponseAsync<bool>(response, cancellationToken);
     }
     #endregion
 
@@ -208,31 +208,31 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     public async Task<ApiResponse<DuyurularListeResponse>> GetDuyurularListeAsync(DuyurularListeRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/duyurular/ara", request, cancellationToken);
-        return await ReadResponseAsync<DuyurularListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<DuyurularListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<DuyurularDetailResponse>> GetDuyurularByIdAsync(int id, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.GetAsync($"{ApiBasePath}/duyurular/{id}", cancellationToken);
-        return await ReadResponseAsync<DuyurularDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<DuyurularDetailResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<DuyurularDetailResponse>> CreateDuyurularAsync(CreateDuyurularRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/duyurular", request, cancellationToken);
-        return await ReadResponseAsync<DuyurularDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<DuyurularDetailResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<bool>> UpdateDuyurularAsync(int id, CreateDuyurularRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PutAsJsonAsync($"{ApiBasePath}/duyurular/{id}", request, cancellationToken);
-        return await ReadResponseAsync<bool>(response, cancellationToken);
+        return await ReadApiResponseAsync<bool>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<bool>> DeleteDuyurularAsync(int id, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.DeleteAsync($"{ApiBasePath}/duyurular/{id}", cancellationToken);
-        return await ReadResponseAsync<bool>(response, cancellationToken);
+        return await ReadApiResponseAsync<bool>(response, cancellationToken);
     }
     #endregion
 
@@ -240,19 +240,19 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     public async Task<ApiResponse<BilgilendirmeListeResponse>> GetBilgilendirmeListeAsync(BilgilendirmeListeRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/bilgilendirmeler/ara", request, cancellationToken);
-        return await ReadResponseAsync<BilgilendirmeListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<BilgilendirmeListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<BilgilendirmeDetailResponse>> GetBilgilendirmeByIdAsync(int id, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.GetAsync($"{ApiBasePath}/bilgilendirmeler/{id}", cancellationToken);
-        return await ReadResponseAsync<BilgilendirmeDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<BilgilendirmeDetailResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<BilgilendirmeDetailResponse>> CreateBilgilendirmeAsync(CreateBilgilendirmeRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PostAsJsonAsync($"{ApiBasePath}/bilgilendirmeler", request, cancellationToken);
-        return await ReadResponseAsync<BilgilendirmeDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<BilgilendirmeDetailResponse>(response, cancellationToken);
     }
 
     /// <summary>
@@ -262,13 +262,13 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     public async Task<ApiResponse<BilgilendirmeDetailResponse>> UpdateBilgilendirmeAsync(int id, CreateBilgilendirmeRequest request, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.PutAsJsonAsync($"{ApiBasePath}/bilgilendirmeler/{id}", request, cancellationToken);
-        return await ReadResponseAsync<BilgilendirmeDetailResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<BilgilendirmeDetailResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<bool>> DeleteBilgilendirmeAsync(int id, CancellationToken cancellationToken = default)
     {
         using var response = await _httpClient.DeleteAsync($"{ApiBasePath}/bilgilendirmeler/{id}", cancellationToken);
-        return await ReadResponseAsync<bool>(response, cancellationToken);
+        return await ReadApiResponseAsync<bool>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<IReadOnlyList<SelectLookupItemResponse>>> GetBilgilendirmeFirmaLookupAsync(string? search, CancellationToken cancellationToken = default)
@@ -278,7 +278,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // is appended.
         var query = string.IsNullOrWhiteSpace(search) ? string.Empty : $"?search={Uri.EscapeDataString(search)}";
         using var response = await _httpClient.GetAsync($"{ApiBasePath}/bilgilendirmeler/firma-lookup{query}", cancellationToken);
-        return await ReadResponseAsync<IReadOnlyList<SelectLookupItemResponse>>(response, cancellationToken);
+        return await ReadApiResponseAsync<IReadOnlyList<SelectLookupItemResponse>>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<IReadOnlyList<SelectLookupItemResponse>>> GetBilgilendirmeIstemciLookupAsync(string? search, CancellationToken cancellationToken = default)
@@ -287,7 +287,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // is URL-escaped.
         var query = string.IsNullOrWhiteSpace(search) ? string.Empty : $"?search={Uri.EscapeDataString(search)}";
         using var response = await _httpClient.GetAsync($"{ApiBasePath}/bilgilendirmeler/istemci-lookup{query}", cancellationToken);
-        return await ReadResponseAsync<IReadOnlyList<SelectLookupItemResponse>>(response, cancellationToken);
+        return await ReadApiResponseAsync<IReadOnlyList<SelectLookupItemResponse>>(response, cancellationToken);
     }
     #endregion
 }

@@ -6,17 +6,17 @@ using BRIVETIX.Shared.Models;
 using BRIVETIX.Shared.Models.Requests;
 using BRIVETIX.Shared.Models.Responses;
 using BRIVETIX.ApiClient.Constants;
-using dt = BRIVETIX.ApiClient.Constants.ApiEndpoints.DozajTur;
-using ma = BRIVETIX.ApiClient.Constants.ApiEndpoints.MakinaArac;
-using fs = BRIVETIX.ApiClient.Constants.ApiEndpoints.FarmasotikSekil;
-using hz = BRIVETIX.ApiClient.Constants.ApiEndpoints.Hazirlama;
-using ck = BRIVETIX.ApiClient.Constants.ApiEndpoints.CocuklardaKullanimTur;
-using kt = BRIVETIX.ApiClient.Constants.ApiEndpoints.KullanimTur;
-using eck = BRIVETIX.ApiClient.Constants.ApiEndpoints.EmzirenKullanimTur;
-using gk = BRIVETIX.ApiClient.Constants.ApiEndpoints.GebelikKullanimTur;
-using du = BRIVETIX.ApiClient.Constants.ApiEndpoints.DozUnutum;
-using da = BRIVETIX.ApiClient.Constants.ApiEndpoints.DozAsim;
-using ro = BRIVETIX.ApiClient.Constants.ApiEndpoints.RafOmru;
+using DozajTur = BRIVETIX.ApiClient.Constants.ApiEndpoints.DozajTur;
+using MakinaArac = BRIVETIX.ApiClient.Constants.ApiEndpoints.MakinaArac;
+using FarmasotikSekil = BRIVETIX.ApiClient.Constants.ApiEndpoints.FarmasotikSekil;
+using Hazirlama = BRIVETIX.ApiClient.Constants.ApiEndpoints.Hazirlama;
+using CocuklardaKullanimTur = BRIVETIX.ApiClient.Constants.ApiEndpoints.CocuklardaKullanimTur;
+using KullanimTur = BRIVETIX.ApiClient.Constants.ApiEndpoints.KullanimTur;
+using EmzirenKullanimTur = BRIVETIX.ApiClient.Constants.ApiEndpoints.EmzirenKullanimTur;
+using GebelikKullanimTur = BRIVETIX.ApiClient.Constants.ApiEndpoints.GebelikKullanimTur;
+using DozUnutum = BRIVETIX.ApiClient.Constants.ApiEndpoints.DozUnutum;
+using DozAsim = BRIVETIX.ApiClient.Constants.ApiEndpoints.DozAsim;
+using RafOmru = BRIVETIX.ApiClient.Constants.ApiEndpoints.RafOmru;
 
 namespace BRIVETIX.ApiClient;
 
@@ -190,7 +190,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
 
     #region ATC
     /// <summary>
-    /// The ATC calls use ApiEndpoints.Atc directly rather than a short alias, but they build their
+    /// The ATC calls use ApiEndpoints.Atc directly rather than an alias, but they build their
     /// paths the same way as the other tables.
     /// </summary>
     public Task<ApiResponse<AtcListeResponse>> GetAtcListeAsync(AtcListeRequest request, CancellationToken cancellationToken = default)
@@ -230,17 +230,17 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     /// </summary>
     public Task<ApiResponse<CocuklardaKullanimTurTurListeResponse>> GetCocuklardaKullanimTurTurListeAsync(CocuklardaKullanimTurTurListeRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteListRequest<CocuklardaKullanimTurTurListeResponse, CocuklardaKullanimTurTurListeRequest>(ck.Base, request, cancellationToken);
+        return ExecuteListRequest<CocuklardaKullanimTurTurListeResponse, CocuklardaKullanimTurTurListeRequest>(CocuklardaKullanimTur.Base, request, cancellationToken);
     }
 
     public Task<ApiResponse<CocuklardaKullanimTurTurDetailResponse>> GetCocuklardaKullanimTurTurByIdAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteGetByIdRequest<CocuklardaKullanimTurTurDetailResponse>(ck.Base, id, cancellationToken);
+        return ExecuteGetByIdRequest<CocuklardaKullanimTurTurDetailResponse>(CocuklardaKullanimTur.Base, id, cancellationToken);
     }
 
     public Task<ApiResponse<CocuklardaKullanimTurTurDetailResponse>> CreateCocuklardaKullanimTurTurAsync(CreateCocuklardaKullanimTurTurRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteCreateRequest<CocuklardaKullanimTurTurDetailResponse, CreateCocuklardaKullanimTurTurRequest>(ck.Base, request, cancellationToken);
+        return ExecuteCreateRequest<CocuklardaKullanimTurTurDetailResponse, CreateCocuklardaKullanimTurTurRequest>(CocuklardaKullanimTur.Base, request, cancellationToken);
     }
 
     /// <summary>
@@ -249,29 +249,29 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     /// </summary>
     public Task<ApiResponse<bool>> UpdateCocuklardaKullanimTurTurAsync(int id, CreateCocuklardaKullanimTurTurRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteUpdateRequest<CreateCocuklardaKullanimTurTurRequest>(ck.Base, id, request, cancellationToken);
+        return ExecuteUpdateRequest<CreateCocuklardaKullanimTurTurRequest>(CocuklardaKullanimTur.Base, id, request, cancellationToken);
     }
 
     public Task<ApiResponse<bool>> DeleteCocuklardaKullanimTurTurAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteDeleteRequest(ck.Base, id, cancellationToken);
+        return ExecuteDeleteRequest(CocuklardaKullanimTur.Base, id, cancellationToken);
     }
     #endregion
 
     #region DozajTur
     public Task<ApiResponse<DozajTurListeResponse>> GetDozajTurListeAsync(DozajTurListeRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteListRequest<DozajTurListeResponse, DozajTurListeRequest>(dt.Base, request, cancellationToken);
+        return ExecuteListRequest<DozajTurListeResponse, DozajTurListeRequest>(DozajTur.Base, request, cancellationToken);
     }
 
     public Task<ApiResponse<DozajTurDetailResponse>> GetDozajTurByIdAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteGetByIdRequest<DozajTurDetailResponse>(dt.Base, id, cancellationToken);
+        return ExecuteGetByIdRequest<DozajTurDetailResponse>(DozajTur.Base, id, cancellationToken);
     }
 
     public Task<ApiResponse<DozajTurDetailResponse>> CreateDozajTurAsync(CreateDozajTurRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteCreateRequest<DozajTurDetailResponse, CreateDozajTurRequest>(dt.Base, request, cancellationToken);
+        return ExecuteCreateRequest<DozajTurDetailResponse, CreateDozajTurRequest>(DozajTur.Base, request, cancellationToken);
     }
 
     /// <summary>
@@ -280,29 +280,29 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     /// </summary>
     public Task<ApiResponse<bool>> UpdateDozajTurAsync(int id, CreateDozajTurRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteUpdateRequest<CreateDozajTurRequest>(dt.Base, id, request, cancellationToken);
+        return ExecuteUpdateRequest<CreateDozajTurRequest>(DozajTur.Base, id, request, cancellationToken);
     }
 
     public Task<ApiResponse<bool>> DeleteDozajTurAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteDeleteRequest(dt.Base, id, cancellationToken);
+        return ExecuteDeleteRequest(DozajTur.Base, id, cancellationToken);
     }
     #endregion
 
     #region DozAsim
     public Task<ApiResponse<DozAsimListeResponse>> GetDozAsimListeAsync(DozAsimListeRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteListRequest<DozAsimListeResponse, DozAsimListeRequest>(da.Base, request, cancellationToken);
+        return ExecuteListRequest<DozAsimListeResponse, DozAsimListeRequest>(DozAsim.Base, request, cancellationToken);
     }
 
     public Task<ApiResponse<DozAsimDetailResponse>> GetDozAsimByIdAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteGetByIdRequest<DozAsimDetailResponse>(da.Base, id, cancellationToken);
+        return ExecuteGetByIdRequest<DozAsimDetailResponse>(DozAsim.Base, id, cancellationToken);
     }
 
     public Task<ApiResponse<DozAsimDetailResponse>> CreateDozAsimAsync(CreateDozAsimRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteCreateRequest<DozAsimDetailResponse, CreateDozAsimRequest>(da.Base, request, cancellationToken);
+        return ExecuteCreateRequest<DozAsimDetailResponse, CreateDozAsimRequest>(DozAsim.Base, request, cancellationToken);
     }
 
     /// <summary>
@@ -311,29 +311,29 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     /// </summary>
     public Task<ApiResponse<bool>> UpdateDozAsimAsync(int id, CreateDozAsimRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteUpdateRequest<CreateDozAsimRequest>(da.Base, id, request, cancellationToken);
+        return ExecuteUpdateRequest<CreateDozAsimRequest>(DozAsim.Base, id, request, cancellationToken);
     }
 
     public Task<ApiResponse<bool>> DeleteDozAsimAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteDeleteRequest(da.Base, id, cancellationToken);
+        return ExecuteDeleteRequest(DozAsim.Base, id, cancellationToken);
     }
     #endregion
 
     #region DozUnutum
     public Task<ApiResponse<DozUnutumListeResponse>> GetDozUnutumListeAsync(DozUnutumListeRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteListRequest<DozUnutumListeResponse, DozUnutumListeRequest>(du.Base, request, cancellationToken);
+        return ExecuteListRequest<DozUnutumListeResponse, DozUnutumListeRequest>(DozUnutum.Base, request, cancellationToken);
     }
 
     public Task<ApiResponse<DozUnutumDetailResponse>> GetDozUnutumByIdAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteGetByIdRequest<DozUnutumDetailResponse>(du.Base, id, cancellationToken);
+        return ExecuteGetByIdRequest<DozUnutumDetailResponse>(DozUnutum.Base, id, cancellationToken);
     }
 
     public Task<ApiResponse<DozUnutumDetailResponse>> CreateDozUnutumAsync(CreateDozUnutumRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteCreateRequest<DozUnutumDetailResponse, CreateDozUnutumRequest>(du.Base, request, cancellationToken);
+        return ExecuteCreateRequest<DozUnutumDetailResponse, CreateDozUnutumRequest>(DozUnutum.Base, request, cancellationToken);
     }
 
     /// <summary>
@@ -342,29 +342,29 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     /// </summary>
     public Task<ApiResponse<bool>> UpdateDozUnutumAsync(int id, CreateDozUnutumRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteUpdateRequest<CreateDozUnutumRequest>(du.Base, id, request, cancellationToken);
+        return ExecuteUpdateRequest<CreateDozUnutumRequest>(DozUnutum.Base, id, request, cancellationToken);
     }
 
     public Task<ApiResponse<bool>> DeleteDozUnutumAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteDeleteRequest(du.Base, id, cancellationToken);
+        return ExecuteDeleteRequest(DozUnutum.Base, id, cancellationToken);
     }
     #endregion
 
     #region EmzirenKullanimTur
     public Task<ApiResponse<EmzirenKullanimTurListeResponse>> GetEmzirenKullanimTurListeAsync(EmzirenKullanimTurListeRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteListRequest<EmzirenKullanimTurListeResponse, EmzirenKullanimTurListeRequest>(eck.Base, request, cancellationToken);
+        return ExecuteListRequest<EmzirenKullanimTurListeResponse, EmzirenKullanimTurListeRequest>(EmzirenKullanimTur.Base, request, cancellationToken);
     }
 
     public Task<ApiResponse<EmzirenKullanimTurDetailResponse>> GetEmzirenKullanimTurByIdAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteGetByIdRequest<EmzirenKullanimTurDetailResponse>(eck.Base, id, cancellationToken);
+        return ExecuteGetByIdRequest<EmzirenKullanimTurDetailResponse>(EmzirenKullanimTur.Base, id, cancellationToken);
     }
 
     public Task<ApiResponse<EmzirenKullanimTurDetailResponse>> CreateEmzirenKullanimTurAsync(CreateEmzirenKullanimTurRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteCreateRequest<EmzirenKullanimTurDetailResponse, CreateEmzirenKullanimTurRequest>(eck.Base, request, cancellationToken);
+        return ExecuteCreateRequest<EmzirenKullanimTurDetailResponse, CreateEmzirenKullanimTurRequest>(EmzirenKullanimTur.Base, request, cancellationToken);
     }
 
     /// <summary>
@@ -373,29 +373,29 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     /// </summary>
     public Task<ApiResponse<bool>> UpdateEmzirenKullanimTurAsync(int id, CreateEmzirenKullanimTurRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteUpdateRequest<CreateEmzirenKullanimTurRequest>(eck.Base, id, request, cancellationToken);
+        return ExecuteUpdateRequest<CreateEmzirenKullanimTurRequest>(EmzirenKullanimTur.Base, id, request, cancellationToken);
     }
 
     public Task<ApiResponse<bool>> DeleteEmzirenKullanimTurAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteDeleteRequest(eck.Base, id, cancellationToken);
+        return ExecuteDeleteRequest(EmzirenKullanimTur.Base, id, cancellationToken);
     }
     #endregion
 
     #region FarmasotikSekil
     public Task<ApiResponse<FarmasotikSekilListeResponse>> GetFarmasotikSekilListeAsync(FarmasotikSekilListeRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteListRequest<FarmasotikSekilListeResponse, FarmasotikSekilListeRequest>(fs.Base, request, cancellationToken);
+        return ExecuteListRequest<FarmasotikSekilListeResponse, FarmasotikSekilListeRequest>(FarmasotikSekil.Base, request, cancellationToken);
     }
 
     public Task<ApiResponse<FarmasotikSekilDetailResponse>> GetFarmasotikSekilByIdAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteGetByIdRequest<FarmasotikSekilDetailResponse>(fs.Base, id, cancellationToken);
+        return ExecuteGetByIdRequest<FarmasotikSekilDetailResponse>(FarmasotikSekil.Base, id, cancellationToken);
     }
 
     public Task<ApiResponse<FarmasotikSekilDetailResponse>> CreateFarmasotikSekilAsync(CreateFarmasotikSekilRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteCreateRequest<FarmasotikSekilDetailResponse, CreateFarmasotikSekilRequest>(fs.Base, request, cancellationToken);
+        return ExecuteCreateRequest<FarmasotikSekilDetailResponse, CreateFarmasotikSekilRequest>(FarmasotikSekil.Base, request, cancellationToken);
     }
 
     /// <summary>
@@ -404,29 +404,29 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     /// </summary>
     public Task<ApiResponse<bool>> UpdateFarmasotikSekilAsync(int id, CreateFarmasotikSekilRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteUpdateRequest<CreateFarmasotikSekilRequest>(fs.Base, id, request, cancellationToken);
+        return ExecuteUpdateRequest<CreateFarmasotikSekilRequest>(FarmasotikSekil.Base, id, request, cancellationToken);
     }
 
     public Task<ApiResponse<bool>> DeleteFarmasotikSekilAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteDeleteRequest(fs.Base, id, cancellationToken);
+        return ExecuteDeleteRequest(FarmasotikSekil.Base, id, cancellationToken);
     }
     #endregion
 
-    #region GebelikKullanimTurTur
+    #region GebelikKullanimTur
     public Task<ApiResponse<GebelikKullanimTurListeResponse>> GetGebelikKullanimTurListeAsync(GebelikKullanimTurListeRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteListRequest<GebelikKullanimTurListeResponse, GebelikKullanimTurListeRequest>(gk.Base, request, cancellationToken);
+        return ExecuteListRequest<GebelikKullanimTurListeResponse, GebelikKullanimTurListeRequest>(GebelikKullanimTur.Base, request, cancellationToken);
     }
 
     public Task<ApiResponse<GebelikKullanimTurDetailResponse>> GetGebelikKullanimTurByIdAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteGetByIdRequest<GebelikKullanimTurDetailResponse>(gk.Base, id, cancellationToken);
+        return ExecuteGetByIdRequest<GebelikKullanimTurDetailResponse>(GebelikKullanimTur.Base, id, cancellationToken);
     }
 
     public Task<ApiResponse<GebelikKullanimTurDetailResponse>> CreateGebelikKullanimTurAsync(CreateGebelikKullanimTurRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteCreateRequest<GebelikKullanimTurDetailResponse, CreateGebelikKullanimTurRequest>(gk.Base, request, cancellationToken);
+        return ExecuteCreateRequest<GebelikKullanimTurDetailResponse, CreateGebelikKullanimTurRequest>(GebelikKullanimTur.Base, request, cancellationToken);
     }
 
     /// <summary>
@@ -435,29 +435,29 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     /// </summary>
     public Task<ApiResponse<bool>> UpdateGebelikKullanimTurAsync(int id, CreateGebelikKullanimTurRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteUpdateRequest<CreateGebelikKullanimTurRequest>(gk.Base, id, request, cancellationToken);
+        return ExecuteUpdateRequest<CreateGebelikKullanimTurRequest>(GebelikKullanimTur.Base, id, request, cancellationToken);
     }
 
     public Task<ApiResponse<bool>> DeleteGebelikKullanimTurAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteDeleteRequest(gk.Base, id, cancellationToken);
+        return ExecuteDeleteRequest(GebelikKullanimTur.Base, id, cancellationToken);
     }
     #endregion
 
     #region Hazirlama
     public Task<ApiResponse<HazirlamaListeResponse>> GetHazirlamaListeAsync(HazirlamaListeRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteListRequest<HazirlamaListeResponse, HazirlamaListeRequest>(hz.Base, request, cancellationToken);
+        return ExecuteListRequest<HazirlamaListeResponse, HazirlamaListeRequest>(Hazirlama.Base, request, cancellationToken);
     }
 
     public Task<ApiResponse<HazirlamaDetailResponse>> GetHazirlamaByIdAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteGetByIdRequest<HazirlamaDetailResponse>(hz.Base, id, cancellationToken);
+        return ExecuteGetByIdRequest<HazirlamaDetailResponse>(Hazirlama.Base, id, cancellationToken);
     }
 
     public Task<ApiResponse<HazirlamaDetailResponse>> CreateHazirlamaAsync(CreateHazirlamaRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteCreateRequest<HazirlamaDetailResponse, CreateHazirlamaRequest>(hz.Base, request, cancellationToken);
+        return ExecuteCreateRequest<HazirlamaDetailResponse, CreateHazirlamaRequest>(Hazirlama.Base, request, cancellationToken);
     }
 
     /// <summary>
@@ -466,29 +466,29 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     /// </summary>
     public Task<ApiResponse<bool>> UpdateHazirlamaAsync(int id, CreateHazirlamaRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteUpdateRequest<CreateHazirlamaRequest>(hz.Base, id, request, cancellationToken);
+        return ExecuteUpdateRequest<CreateHazirlamaRequest>(Hazirlama.Base, id, request, cancellationToken);
     }
 
     public Task<ApiResponse<bool>> DeleteHazirlamaAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteDeleteRequest(hz.Base, id, cancellationToken);
+        return ExecuteDeleteRequest(Hazirlama.Base, id, cancellationToken);
     }
     #endregion
 
-    #region KullanimTurTur
+    #region KullanimTur
     public Task<ApiResponse<KullanimTurListeResponse>> GetKullanimTurListeAsync(KullanimTurListeRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteListRequest<KullanimTurListeResponse, KullanimTurListeRequest>(kt.Base, request, cancellationToken);
+        return ExecuteListRequest<KullanimTurListeResponse, KullanimTurListeRequest>(KullanimTur.Base, request, cancellationToken);
     }
 
     public Task<ApiResponse<KullanimTurDetailResponse>> GetKullanimTurByIdAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteGetByIdRequest<KullanimTurDetailResponse>(kt.Base, id, cancellationToken);
+        return ExecuteGetByIdRequest<KullanimTurDetailResponse>(KullanimTur.Base, id, cancellationToken);
     }
 
     public Task<ApiResponse<KullanimTurDetailResponse>> CreateKullanimTurAsync(CreateKullanimTurRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteCreateRequest<KullanimTurDetailResponse, CreateKullanimTurRequest>(kt.Base, request, cancellationToken);
+        return ExecuteCreateRequest<KullanimTurDetailResponse, CreateKullanimTurRequest>(KullanimTur.Base, request, cancellationToken);
     }
 
     /// <summary>
@@ -497,29 +497,29 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     /// </summary>
     public Task<ApiResponse<bool>> UpdateKullanimTurAsync(int id, CreateKullanimTurRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteUpdateRequest<CreateKullanimTurRequest>(kt.Base, id, request, cancellationToken);
+        return ExecuteUpdateRequest<CreateKullanimTurRequest>(KullanimTur.Base, id, request, cancellationToken);
     }
 
     public Task<ApiResponse<bool>> DeleteKullanimTurAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteDeleteRequest(kt.Base, id, cancellationToken);
+        return ExecuteDeleteRequest(KullanimTur.Base, id, cancellationToken);
     }
     #endregion
 
     #region MakinaArac
     public Task<ApiResponse<MakinaAracListeResponse>> GetMakinaAracListeAsync(MakinaAracListeRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteListRequest<MakinaAracListeResponse, MakinaAracListeRequest>(ma.Base, request, cancellationToken);
+        return ExecuteListRequest<MakinaAracListeResponse, MakinaAracListeRequest>(MakinaArac.Base, request, cancellationToken);
     }
 
     public Task<ApiResponse<MakinaAracDetailResponse>> GetMakinaAracByIdAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteGetByIdRequest<MakinaAracDetailResponse>(ma.Base, id, cancellationToken);
+        return ExecuteGetByIdRequest<MakinaAracDetailResponse>(MakinaArac.Base, id, cancellationToken);
     }
 
     public Task<ApiResponse<MakinaAracDetailResponse>> CreateMakinaAracAsync(CreateMakinaAracRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteCreateRequest<MakinaAracDetailResponse, CreateMakinaAracRequest>(ma.Base, request, cancellationToken);
+        return ExecuteCreateRequest<MakinaAracDetailResponse, CreateMakinaAracRequest>(MakinaArac.Base, request, cancellationToken);
     }
 
     /// <summary>
@@ -528,12 +528,12 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     /// </summary>
     public Task<ApiResponse<bool>> UpdateMakinaAracAsync(int id, CreateMakinaAracRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteUpdateRequest<CreateMakinaAracRequest>(ma.Base, id, request, cancellationToken);
+        return ExecuteUpdateRequest<CreateMakinaAracRequest>(MakinaArac.Base, id, request, cancellationToken);
     }
 
     public Task<ApiResponse<bool>> DeleteMakinaAracAsync(int id, CancellationToken cancellationToken = default)
     {
-        return ExecuteDeleteRequest(ma.Base, id, cancellationToken);
+        return ExecuteDeleteRequest(MakinaArac.Base, id, cancellationToken);
     }
     #endregion
 
@@ -544,7 +544,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     /// </summary>
     public Task<ApiResponse<RafOmruListeResponse>> GetRafOmruListeAsync(RafOmruListeRequest request, CancellationToken cancellationToken = default)
     {
-        return ExecuteListRequest<RafOmruListeResponse, RafOmruListeRequest>(ro.Base, request, cancellationToken);
+        return ExecuteListRequest<RafOmruListeResponse, RafOmruListeRequest>(RafOmru.Base, request, cancellationToken);
     }
     #endregion
 }

@@ -39,7 +39,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // This is the only call in this file that goes through SendAnonymousAsync, so listing
         // versions does not use the authenticated path the other calls use.
         var response = await SendAnonymousAsync(System.Net.Http.HttpMethod.Get, endpoint, cancellationToken, null);
-        return await ReadResponseAsync<KurulumSurumListResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<KurulumSurumListResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<AyarListeResponse>> GetAyarListeAsync(int istemciNo, CancellationToken cancellationToken = default)
@@ -47,7 +47,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // The client number is placed inside the path between two route segments. Because it is an
         // int, it needs no escaping.
         var response = await SendAsync(System.Net.Http.HttpMethod.Get, $"{Routes.StringTable.CachedString95()}{istemciNo}{Routes.StringTable.CachedString142()}", cancellationToken);
-        return await ReadResponseAsync<AyarListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<AyarListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<IstemciListeResponse>> GetIstemciListAsync(IstemciListeRequest? request = null, CancellationToken cancellationToken = default)
@@ -57,6 +57,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         var json = JsonSerializer.Serialize(request ?? new IstemciListeRequest());
         var content = new StringContent(json, Encoding.UTF8, Routes.StringTable.CachedString19());
         var response = await SendAsync(System.Net.Http.HttpMethod.Post, Routes.StringTable.CachedString167(), cancellationToken, content);
-        return await ReadResponseAsync<IstemciListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<IstemciListeResponse>(response, cancellationToken);
     }
 }

@@ -44,7 +44,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
 
     #endregion
 
-    #region Istemcı
+    #region Istemci
 
     /// <summary>
     /// İstemci kaydını günceller.

@@ -16,7 +16,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         request ??= new UserBildirimListeRequest();
         var content = new StringContent(System.Text.Json.JsonSerializer.Serialize(request), System.Text.Encoding.UTF8, BrivetixApiRoutes.BodyContentTypeJson);
         var httpResponse = await SendAsync(HttpMethod.Post, BrivetixApiRoutes.UserBildirimListele, cancellationToken, content);
-        return await ReadResultAsync<UserBildirimListeResponse>(httpResponse, cancellationToken);
+        return await ReadApiResponseAsync<UserBildirimListeResponse>(httpResponse, cancellationToken);
     }
 
     /// <summary>Bildirim detayı (id).</summary>
@@ -25,14 +25,14 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // The id is appended directly after the cached route prefix, so that prefix must end where
         // the id belongs in the path.
         var httpResponse = await SendAsync(HttpMethod.Get, $"{StringTable.CachedString198()}{id}", cancellationToken);
-        return await ReadResultAsync<UserBildirimDetailResponse>(httpResponse, cancellationToken);
+        return await ReadApiResponseAsync<UserBildirimDetailResponse>(httpResponse, cancellationToken);
     }
 
     /// <summary>Kullanıcı detayı (userId).</summary>
     public async Task<ApiResponse<UserDetailResponse>> GetUserDetailAsync(int userId, CancellationToken cancellationToken = default)
     {
         var httpResponse = await SendAsync(HttpMethod.Get, $"{StringTable.CachedString65()}{userId}", cancellationToken);
-        return await ReadResultAsync<UserDetailResponse>(httpResponse, cancellationToken);
+        return await ReadApiResponseAsync<UserDetailResponse>(httpResponse, cancellationToken);
     }
 
     /// <summary>Role atanmış kullanıcıların id'lerini getirir.</summary>
@@ -42,7 +42,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // so the path stays well formed.
         var httpResponse = await SendAsync(HttpMethod.Get, $"{StringTable.CachedString194()}{roleId}{StringTable.CachedString200()}", cancellationToken);
         // The response body is read as a plain list of user ids, not as a wrapped object.
-        return await ReadResultAsync<IReadOnlyList<int>>(httpResponse, cancellationToken);
+        return await ReadApiResponseAsync<IReadOnlyList<int>>(httpResponse, cancellationToken);
     }
 
     /// <summary>Kullanıcının permission detayı (metodlar, rol adları).</summary>
@@ -51,7 +51,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // Shares the user route prefix with the user detail call and adds a suffix, so changing
         // that prefix affects both requests.
         var httpResponse = await SendAsync(HttpMethod.Get, $"{StringTable.CachedString65()}{userId}{StringTable.CachedString195()}", cancellationToken);
-        return await ReadResultAsync<UserPermissionsDetailResponse>(httpResponse, cancellationToken);
+        return await ReadApiResponseAsync<UserPermissionsDetailResponse>(httpResponse, cancellationToken);
     }
 
     /// <summary>Uygulama güncelleme listesi.</summary>
@@ -64,13 +64,13 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // The update list is posted to the versions listing route, not to a route named after
         // updates.
         var httpResponse = await SendAsync(HttpMethod.Post, BrivetixApiRoutes.GithubVersionsListele, cancellationToken, content);
-        return await ReadResultAsync<UygulamaGuncellemeListeResponse>(httpResponse, cancellationToken);
+        return await ReadApiResponseAsync<UygulamaGuncellemeListeResponse>(httpResponse, cancellationToken);
     }
 
     /// <summary>Uygulama güncelleme detayı (id).</summary>
     public async Task<ApiResponse<UygulamaGuncellemeDetailResponse>> GetUygulamaGuncellemeDetailAsync(int id, CancellationToken cancellationToken = default)
     {
         var httpResponse = await SendAsync(HttpMethod.Get, $"{StringTable.CachedString101()}{id}", cancellationToken);
-        return await ReadResultAsync<UygulamaGuncellemeDetailResponse>(httpResponse, cancellationToken);
+        return await ReadApiResponseAsync<UygulamaGuncellemeDetailResponse>(httpResponse, cancellationToken);
     }
 }

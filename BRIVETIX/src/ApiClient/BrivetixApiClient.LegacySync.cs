@@ -50,19 +50,19 @@ public partial class BrivetixApiClient : IBrivetixApiClient
 
     public async Task<ApiResponse<LegacySyncDryRunResponse>> LegacySyncDryRunAsync(LegacySyncDryRunRequest request, CancellationToken cancellationToken = default)
     {
-        var http = new StringContent(JsonSerializer.Serialize(request, JsonOptions), Encoding.UTF8, "application/json");
-        var resp = await SendAsync(HttpMethod.Post, "legacy-sync/dry-run", cancellationToken, http);
+        var content = new StringContent(JsonSerializer.Serialize(request, JsonOptions), Encoding.UTF8, "application/json");
+        var resp = await SendAsync(HttpMethod.Post, "legacy-sync/dry-run", cancellationToken, content);
         return await ReadApiResponseAsync<LegacySyncDryRunResponse>(resp, cancellationToken);
     }
 
     public async Task<ApiResponse<LegacySyncStartResponse>> LegacySyncStartAsync(LegacySyncStartRequest request, CancellationToken cancellationToken = default)
     {
         var json = JsonSerializer.Serialize(request, JsonOptions);
-        var http = new StringContent(json, Encoding.UTF8, "application/json");
+        var content = new StringContent(json, Encoding.UTF8, "application/json");
 
         using var req = new HttpRequestMessage(HttpMethod.Post, "legacy-sync/start")
         {
-            Content = http
+            Content = content
         };
         // Without a token, the request goes out with no Authorization header.
         if (!string.IsNullOrEmpty(_bearerToken))

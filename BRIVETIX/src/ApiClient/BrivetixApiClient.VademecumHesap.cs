@@ -17,7 +17,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // matches the other calls; UTF-8 is set explicitly for the content encoding.
         var content = new StringContent(JsonSerializer.Serialize(request, JsonOptions), Encoding.UTF8, StringTable.CachedString19());
         var response = await SendAsync(HttpMethod.Post, StringTable.CachedString201(), cancellationToken, content);
-        return await ReadResponseAsync<UygulamaGuncellemeListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<UygulamaGuncellemeListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse>?> GetHesapYonetimiFirmaBilgi(int firmaNo, CancellationToken cancellationToken = default)
@@ -25,7 +25,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // The company number is appended straight to the path prefix, so the prefix must end where
         // the identifier begins.
         var response = await SendAsync(HttpMethod.Get, $"{StringTable.CachedString203()}{firmaNo}", cancellationToken);
-        return await ReadResponseAsync<VademecumHesapYonetimiFirmaBilgiResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<VademecumHesapYonetimiFirmaBilgiResponse>(response, cancellationToken);
     }
 
     /// <summary>
@@ -35,7 +35,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
     public async Task<ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse>?> GetEczaneBilgi(int firmaNo, CancellationToken cancellationToken = default)
     {
         var response = await SendAsync(HttpMethod.Get, $"{StringTable.CachedString202()}{firmaNo}", cancellationToken);
-        return await ReadResponseAsync<VademecumHesapYonetimiFirmaBilgiResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<VademecumHesapYonetimiFirmaBilgiResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<VademecumHesapYonetimiListeResponse>?> GetHesapYonetimiListesi(int page = 1, int pageSize = 50, int? ilNo = null, int? ilceNo = null, string? search = null, CancellationToken cancellationToken = default)
@@ -53,7 +53,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         if (!string.IsNullOrEmpty(search)) queryParams.Add($"{StringTable.CachedString149()}{Uri.EscapeDataString(search)}");
 
         var response = await SendAsync(HttpMethod.Get, $"{StringTable.CachedString205()}{string.Join(StringTable.CachedString151(), queryParams)}", cancellationToken);
-        return await ReadResponseAsync<VademecumHesapYonetimiListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<VademecumHesapYonetimiListeResponse>(response, cancellationToken);
     }
 
     /// <summary>
@@ -72,7 +72,7 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         if (!string.IsNullOrEmpty(search)) queryParams.Add($"{StringTable.CachedString149()}{Uri.EscapeDataString(search)}");
 
         var response = await SendAsync(HttpMethod.Get, $"{StringTable.CachedString206()}{string.Join(StringTable.CachedString151(), queryParams)}", cancellationToken);
-        return await ReadResponseAsync<VademecumHesapYonetimiListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<VademecumHesapYonetimiListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<VademecumHesapYonetimiListeResponse>?> GetEczaneListesiByHataTipi(int page = 1, int pageSize = 50, int? ilNo = null, int? ilceNo = null, 
@@ -94,12 +94,12 @@ public partial class BrivetixApiClient : IBrivetixApiClient
         // The path prefix is the same one that GetHataTipiGruplari calls with no query string, so
         // this endpoint and the group listing differ only in the parameters appended here.
         var response = await SendAsync(HttpMethod.Get, $"{StringTable.CachedString204()}{string.Join(StringTable.CachedString151(), queryParams)}", cancellationToken);
-        return await ReadResponseAsync<VademecumHesapYonetimiListeResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<VademecumHesapYonetimiListeResponse>(response, cancellationToken);
     }
 
     public async Task<ApiResponse<VademecumHesapYonetimiHataTipiGruplariResponse>?> GetHataTipiGruplari(CancellationToken cancellationToken = default)
     {
         var response = await SendAsync(HttpMethod.Get, StringTable.CachedString204(), cancellationToken);
-        return await ReadResponseAsync<VademecumHesapYonetimiHataTipiGruplariResponse>(response, cancellationToken);
+        return await ReadApiResponseAsync<VademecumHesapYonetimiHataTipiGruplariResponse>(response, cancellationToken);
     }
 }

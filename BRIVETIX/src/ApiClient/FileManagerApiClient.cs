@@ -55,9 +55,9 @@ public class FileManagerApiClient : IFileManagerApiClient
         {
             if (file == null || file.Length == 0)
                 continue;
-            var stream = new StreamContent(file.OpenReadStream());
-            stream.Headers.ContentType = new MediaTypeHeaderValue(file.ContentType ?? "application/octet-stream");
-            form.Add(stream, "files", file.FileName);
+            var fileContent = new StreamContent(file.OpenReadStream());
+            fileContent.Headers.ContentType = new MediaTypeHeaderValue(file.ContentType ?? "application/octet-stream");
+            form.Add(fileContent, "files", file.FileName);
         }
 
         return await SendAsync<FileManagerUploadResponse>(
