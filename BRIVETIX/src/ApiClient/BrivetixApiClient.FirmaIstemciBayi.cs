@@ -37,14 +37,13 @@ public partial class BrivetixApiClient : IBrivetixApiClient
             {
                 // On success the whole response object becomes Data, so Mesaj is reachable both as
                 // Message and as Data.Mesaj. Timestamp is the current time in UTC.
-                var apiRes = new ApiResponse<VademecumHesapYonetimiHataTipiGruplariResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<VademecumHesapYonetimiHataTipiGruplariResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
                 // The failure result carries no Data and no Timestamp. A missing Mesaj falls back
                 // to "Hata".
-                var apiRes = new ApiResponse<VademecumHesapYonetimiHataTipiGruplariResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<VademecumHesapYonetimiHataTipiGruplariResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -80,12 +79,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
             {
                 // Only Data and Message are copied from the server envelope. The server's own
                 // Timestamp is replaced by the local UTC time.
-                var apiRes = new ApiResponse<object> { Success = true, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<object> { Success = true, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<object> { Success = false, Message = result.Message ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<object> { Success = false, Message = result.Message ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -109,12 +107,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -140,12 +137,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<VademecumHesapYonetimiFirmaBilgiResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -190,12 +186,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
             }
             if (result.Success)
             {
-                var apiRes = new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -415,12 +410,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<FirmaSubeListeResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<FirmaSubeListeResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<FirmaSubeListeResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<FirmaSubeListeResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<FirmaSubeListeResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -444,12 +438,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<FirmaSubeDetailResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<FirmaSubeDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<FirmaSubeDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<FirmaSubeDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<FirmaSubeDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -475,12 +468,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<FirmaSubeDetailResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<FirmaSubeDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<FirmaSubeDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<FirmaSubeDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<FirmaSubeDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -511,12 +503,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                     : ApiResponse<bool>.Error("Yanit okunamadi");
             if (result.Success)
             {
-                var apiRes = new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -542,12 +533,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                     : ApiResponse<bool>.Error("Yanit okunamadi");
             if (result.Success)
             {
-                var apiRes = new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -582,12 +572,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<IstemciListeResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<IstemciListeResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<IstemciListeResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<IstemciListeResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<IstemciListeResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -611,12 +600,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<IstemciDetailResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<IstemciDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<IstemciDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<IstemciDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<IstemciDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -640,12 +628,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<IstemciDetailResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<IstemciDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<IstemciDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<IstemciDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<IstemciDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -672,12 +659,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                     : ApiResponse<bool>.Error("Yanit okunamadi");
             if (result.Success)
             {
-                var apiRes = new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -703,12 +689,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                     : ApiResponse<bool>.Error("Yanit okunamadi");
             if (result.Success)
             {
-                var apiRes = new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -741,12 +726,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<AyarListeResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<AyarListeResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<AyarListeResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<AyarListeResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<AyarListeResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -784,12 +768,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                     : ApiResponse<bool>.Error("Yanit okunamadi");
             if (result.Success)
             {
-                var apiRes = new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -823,12 +806,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<FirmaLisansListeResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<FirmaLisansListeResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<FirmaLisansListeResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<FirmaLisansListeResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<FirmaLisansListeResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -852,12 +834,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<FirmaLisansDetailResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<FirmaLisansDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<FirmaLisansDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<FirmaLisansDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<FirmaLisansDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -881,12 +862,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<FirmaLisansDetailResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<FirmaLisansDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<FirmaLisansDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<FirmaLisansDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<FirmaLisansDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -913,12 +893,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                     : ApiResponse<bool>.Error("Yanit okunamadi");
             if (result.Success)
             {
-                var apiRes = new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -944,12 +923,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                     : ApiResponse<bool>.Error("Yanit okunamadi");
             if (result.Success)
             {
-                var apiRes = new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -983,12 +961,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<BayiListeResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<BayiListeResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<BayiListeResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<BayiListeResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<BayiListeResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -1012,12 +989,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<BayiDetailResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<BayiDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<BayiDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<BayiDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<BayiDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -1041,12 +1017,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<BayiDetailResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<BayiDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<BayiDetailResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<BayiDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<BayiDetailResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -1073,12 +1048,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                     : ApiResponse<bool>.Error("Yanit okunamadi");
             if (result.Success)
             {
-                var apiRes = new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -1104,12 +1078,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                     : ApiResponse<bool>.Error("Yanit okunamadi");
             if (result.Success)
             {
-                var apiRes = new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<bool> { Success = result.Success, Data = result.Data, Message = result.Message, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<bool> { Success = false, Message = result.Message ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -1134,12 +1107,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<GenelAyarListeResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<GenelAyarListeResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<GenelAyarListeResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<GenelAyarListeResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<GenelAyarListeResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)
@@ -1195,12 +1167,11 @@ public partial class BrivetixApiClient : IBrivetixApiClient
                 return ApiResponse<RedisDurumResponse>.Error("Yanit okunamadi");
             if (result.Basarili)
             {
-                var apiRes = new ApiResponse<RedisDurumResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
-                return apiRes;
+                return new ApiResponse<RedisDurumResponse> { Success = true, Data = result, Message = result.Mesaj, Timestamp = DateTime.Now.ToUniversalTime() };
             }
+            else
             {
-                var apiRes = new ApiResponse<RedisDurumResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
-                return apiRes;
+                return new ApiResponse<RedisDurumResponse> { Success = false, Message = result.Mesaj ?? "Hata" };
             }
         }
         catch (Exception ex)

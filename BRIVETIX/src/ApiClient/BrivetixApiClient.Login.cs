@@ -123,7 +123,6 @@ public partial class BrivetixApiClient : IBrivetixApiClient
             // or the 5-second limit gives false. Completing on headers avoids waiting for a body.
             using HttpResponseMessage response = await _httpClient.SendAsync(request,
                 HttpCompletionOption.ResponseHeadersRead, cts.Token);
-            _ = response.StatusCode;
             return true;
         }
         catch (OperationCanceledException) when (!cancellationToken.IsCancellationRequested)
