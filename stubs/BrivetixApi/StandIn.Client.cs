@@ -9,7 +9,6 @@ namespace BrivetixApi;
 public sealed partial class StandIn
 {
     private readonly List<(string Anahtar, string? Deger, string? Kategori)> _ayarTanimlari = new();
-    private const string C = "api/v1/Client";
 
     private void MapDesktopClient()
     {
@@ -150,7 +149,7 @@ public sealed partial class StandIn
         _app.MapGet(BrivetixApiRoutes.BrivetixClient.ReceteListe, (string istemciAnahtar, int? take) =>
             Env(Arr(_store.All("recete").Where(x => Store.Str(x, "istemciAnahtar") == istemciAnahtar)
                 .OrderByDescending(x => Store.Int(x, "id")).Take(take ?? 50))));
-        _app.MapGet($"{C}/recete/{{receteNo:int}}", (int receteNo, string istemciAnahtar) =>
+        _app.MapGet("api/v1/Client/recete/{receteNo:int}", (int receteNo, string istemciAnahtar) =>
             _store.Get("recete", receteNo) is { } x && Store.Str(x, "istemciAnahtar") == istemciAnahtar ? Env(x) : Missing("Reçete"));
 
         MapPrescriptionPanel();

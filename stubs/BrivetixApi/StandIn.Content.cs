@@ -2,6 +2,7 @@
 // videos and user notifications, with the desktop client's notices and consignments.
 using System.Text.Json.Nodes;
 using BRIVETIX.ApiClient.Constants;
+using BRIVETIX.Shared.Bilgilendirme;
 
 namespace BrivetixApi;
 
@@ -40,10 +41,10 @@ public sealed partial class StandIn
         {
             if (IstemciByKey(istemciAnahtar) is not { } istemci)
                 return Missing("İstemci");
-            var items = _store.All("bilgilendirme").Where(b => (Store.Int(b, "kapsam") ?? 0) switch
+            var items = _store.All("bilgilendirme").Where(b => (BilgilendirmeKapsam)(Store.Int(b, "kapsam") ?? 0) switch
                 {
-                    1 => Store.Int(b, "firmaNo") == Store.Int(istemci, "firmaNo"),
-                    2 => Store.Int(b, "istemciNo") == Store.Int(istemci, "id"),
+                    BilgilendirmeKapsam.Firma => Store.Int(b, "firmaNo") == Store.Int(istemci, "firmaNo"),
+                    BilgilendirmeKapsam.Istemci => Store.Int(b, "istemciNo") == Store.Int(istemci, "id"),
                     _ => true,
                 })
                 .Select(b => Obj(("id", Store.Int(b, "id")), ("bilgilendirmeAciklama", Store.Str(b, "baslik")), ("tipi", Store.Int(b, "tur") ?? 0),

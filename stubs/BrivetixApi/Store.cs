@@ -8,7 +8,7 @@ namespace BrivetixApi;
 /// <summary>
 /// Records per collection, each a JSON object with an <c>id</c> given on create. Every write also puts
 /// the record into the cache map under <c>{prefix}{collection}:{id}</c>, the way the real back end
-/// caches what it stores, so the cache jobs have keys to list, read and clear.
+/// caches what it stores, so the cache routes have keys to list, read and clear.
 /// </summary>
 public sealed class Store
 {
@@ -113,7 +113,7 @@ public sealed class Store
         var totalPages = (matched.Count + size - 1) / size;
         return new JsonObject
         {
-            ["items"] = new JsonArray(matched.Skip((page - 1) * size).Take(size).Select(r => (JsonNode)r.DeepClone()).ToArray()),
+            ["items"] = new JsonArray(matched.Skip((page - 1) * size).Take(size).Select(r => r.DeepClone()).ToArray()),
             ["totalCount"] = matched.Count,
             ["currentPage"] = page,
             ["pageSize"] = size,

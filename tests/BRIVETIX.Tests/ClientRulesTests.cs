@@ -51,7 +51,7 @@ public class ClientRulesTests
 
     [Theory]
     [InlineData("<html>hata</html>")]
-    public async Task EmptyOrNonJsonBody_UnderSuccessStatus_IsAFailedResult(string body)
+    public async Task NonJsonBody_UnderSuccessStatus_IsAFailedResult(string body)
     {
         var result = await Client(HttpStatusCode.OK, body).Client.GetFirmaByIdAsync(1);
         Assert.False(result.Success);

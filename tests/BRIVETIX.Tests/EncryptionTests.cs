@@ -14,7 +14,7 @@ public sealed class EncryptingStandInFixture : StandInFixture
     protected override string[] Settings => [$"--{BrivetixRequestEncryptionConstants.ConfigurationSection}:Key={Key}"];
 }
 
-/// <summary>J34: request bodies encrypted by the client and decrypted by the stand-in.</summary>
+/// <summary>Request bodies encrypted by the client and decrypted by the stand-in.</summary>
 public class EncryptionTests(EncryptingStandInFixture api) : IClassFixture<EncryptingStandInFixture>
 {
     /// <summary>Keeps what went over the wire.</summary>
@@ -30,7 +30,7 @@ public class EncryptionTests(EncryptingStandInFixture api) : IClassFixture<Encry
     }
 
     [Fact]
-    public async Task J34_EncryptedBodiesGiveTheSameAnswers()
+    public async Task EncryptedBodiesGiveTheSameAnswers()
     {
         var client = BrivetixApiClientFactory.Create(api.BaseUrl, null, EncryptingStandInFixture.Key);
         var id = (await client.CreateFirmaAsync(new CreateFirmaRequest { FirmaAdi = "Şifreli Eczanesi" })).Data!.Id;
@@ -42,7 +42,7 @@ public class EncryptionTests(EncryptingStandInFixture api) : IClassFixture<Encry
         Assert.Equal("Şifreli Eczanesi", (await recorded.GetFirmaByIdAsync(id)).Data!.FirmaAdi);
         var (request, body) = Assert.Single(wire.Sent);
         Assert.Equal(BrivetixRequestEncryptionConstants.EncryptedContentType, request.Content!.Headers.ContentType!.MediaType);
-        Assert.Equal("1", request.Headers.GetValues(BrivetixRequestEncryptionConstants.EncryptedHeader).Single());
+        Assert.Equal(BrivetixRequestEncryptionConstants.HeaderEnabledValue, request.Headers.GetValues(BrivetixRequestEncryptionConstants.EncryptedHeader).Single());
         Assert.DoesNotContain("\"id\"", Encoding.UTF8.GetString(body));
     }
 

@@ -18,7 +18,7 @@ public sealed class FileManagerFixture : StandInFixture
     }
 }
 
-/// <summary>J33: the file manager client on the stand-in's folders.</summary>
+/// <summary>The file manager client on the stand-in's folders.</summary>
 public class FileManagerTests(FileManagerFixture api) : IClassFixture<FileManagerFixture>
 {
     private FileManagerApiClient Client() => new(new HttpClient { BaseAddress = new Uri(api.BaseUrl) });
@@ -33,7 +33,7 @@ public class FileManagerTests(FileManagerFixture api) : IClassFixture<FileManage
         (await client.BrowseAsync(new FileManagerBrowseRequest { Scope = "belgeler", Path = path })).Data!.Items.Select(i => i.Ad).ToList();
 
     [Fact]
-    public async Task J33_UploadBrowseMkdirRenameMoveDelete()
+    public async Task UploadBrowseMkdirRenameMoveDelete()
     {
         var client = Client();
         Assert.Contains((await client.GetScopesAsync()).Data!, s => s.Key == "belgeler");

@@ -5,7 +5,7 @@ using Microsoft.Data.Sqlite;
 
 namespace BRIVETIX.Tests;
 
-/// <summary>J35: the local prescription store and the legacy Eeys copy. Each test starts and ends with no database.</summary>
+/// <summary>The local prescription store and the legacy Eeys copy. Each test starts and ends with no database.</summary>
 public sealed class LocalDataTests : IDisposable
 {
     public LocalDataTests() => Dispose();

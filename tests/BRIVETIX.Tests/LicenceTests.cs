@@ -6,8 +6,8 @@ using MiniExcelLibs;
 
 namespace BRIVETIX.Tests;
 
-/// <summary>J21 to J23, J26, J27: updates, renewal packages, licence orders, Vademecum accounts, data sending.</summary>
-public class LicenceJobTests(StandInFixture api) : IClassFixture<StandInFixture>
+/// <summary>Updates, renewal packages, licence orders, Vademecum accounts, data sending.</summary>
+public class LicenceTests(StandInFixture api) : IClassFixture<StandInFixture>
 {
     private async Task<int> Firma(IBrivetixApiClient client, string ad, string? ePosta = null, string? istemciAnahtar = null, int? ilNo = null)
     {
@@ -29,11 +29,11 @@ public class LicenceJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J21_ApplicationUpdates()
+    public async Task ApplicationUpdates()
     {
         var client = api.Client();
-        var firmaNo = await Firma(client, "J21 Güncel", istemciAnahtar: "g-1");
-        await Firma(client, "J21 Eski", istemciAnahtar: "g-2");
+        var firmaNo = await Firma(client, "Atanan Eczanesi", istemciAnahtar: "g-1");
+        await Firma(client, "Atanmayan Eczanesi", istemciAnahtar: "g-2");
         var id = (await client.CreateUygulamaGuncellemeAsync(new CreateUygulamaGuncellemeRequest { Surum = "2.1.0", Kanal = "stable", Platform = "windows", Arch = "x64", Aktif = true })).Data!.Id;
         await client.UpdateUygulamaGuncellemeAsync(id, new CreateUygulamaGuncellemeRequest { Surum = "2.1.0", Kanal = "stable", Platform = "windows", Arch = "x64", Aktif = true, Zorunlu = true });
         Assert.True((await client.GetUygulamaGuncellemeByIdAsync(id)).Data!.Zorunlu);
@@ -60,7 +60,7 @@ public class LicenceJobTests(StandInFixture api) : IClassFixture<StandInFixture>
         Assert.True((await client.FirmaGuncellemeAtaAsync(new FirmaGuncellemeAtamaRequest { GuncellemeNo = id, FirmaNoListesi = [firmaNo] })).Data);
         Assert.Equal(firmaNo, Assert.Single((await client.GetGuncellemeAtamalarAsync(id)).Data!).FirmaNo);
         Assert.Equal([firmaNo], (await client.GetGuncellemeFirmaAtamaFirmaNolarAsync(id, new GuncellemeFirmaAtamaListeRequest())).Data!);
-        var atama = (await client.GetGuncellemeFirmaAtamaListeAsync(id, new GuncellemeFirmaAtamaListeRequest { Filter = "j21" })).Data!.Items.ToList();
+        var atama = (await client.GetGuncellemeFirmaAtamaListeAsync(id, new GuncellemeFirmaAtamaListeRequest { Filter = "atan" })).Data!.Items.ToList();
         Assert.Equal([true, false], atama.OrderBy(a => a.FirmaNo).Select(a => a.Atandi));
 
         var kontrol = (await client.ClientGuncellemeKontrolAsync("g-1", "2.0.5", "stable")).Data!;
@@ -76,22 +76,25 @@ public class LicenceJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J22_LicenceRenewalPackages()
+    public async Task LicenceRenewalPackages()
     {
         var client = api.Client();
         await Firma(client, "Paket Eczanesi", istemciAnahtar: "p-1");
+        var onceki = (await client.GetLisansYenilemePaketListeAsync(new LisansYenilemePaketListeRequest())).Data!.TotalCount;
         var yillik = (await client.CreateLisansYenilemePaketAsync(new SaveLisansYenilemePaketRequest { Ad = "Yıllık", SureAy = 12, Fiyat = 1500m, Aktif = true })).Data!.Id;
         var aylik = (await client.CreateLisansYenilemePaketAsync(new SaveLisansYenilemePaketRequest { Ad = "Aylık", SureAy = 1, Fiyat = 150m, Aktif = true })).Data!.Id;
         Assert.True((await client.UpdateLisansYenilemePaketAsync(aylik, new SaveLisansYenilemePaketRequest { Ad = "Aylık", SureAy = 1, Fiyat = 175m, Aktif = false })).Data);
         Assert.Equal(175m, (await client.GetLisansYenilemePaketByIdAsync(aylik)).Data!.Fiyat);
-        Assert.Equal(2, (await client.GetLisansYenilemePaketListeAsync(new LisansYenilemePaketListeRequest())).Data!.TotalCount);
-        Assert.Equal(yillik, Assert.Single((await client.GetClientLisansYenilemePaketlerAsync(new ClientLisansPaketlerRequest { IstemciAnahtar = "p-1" })).Data!).Id);
+        Assert.Equal(onceki + 2, (await client.GetLisansYenilemePaketListeAsync(new LisansYenilemePaketListeRequest())).Data!.TotalCount);
+        var sunulan = (await client.GetClientLisansYenilemePaketlerAsync(new ClientLisansPaketlerRequest { IstemciAnahtar = "p-1" })).Data!.Select(p => p.Id).ToList();
+        Assert.Contains(yillik, sunulan);
+        Assert.DoesNotContain(aylik, sunulan);
         Assert.True((await client.DeleteLisansYenilemePaketAsync(aylik)).Data);
-        Assert.Equal(1, (await client.GetLisansYenilemePaketListeAsync(new LisansYenilemePaketListeRequest())).Data!.TotalCount);
+        Assert.Equal(onceki + 1, (await client.GetLisansYenilemePaketListeAsync(new LisansYenilemePaketListeRequest())).Data!.TotalCount);
     }
 
     [Fact]
-    public async Task J23_LicenceOrdersPaidByBankTransfer()
+    public async Task LicenceOrdersPaidByBankTransfer()
     {
         var client = api.Client();
         var firmaNo = await Firma(client, "Havale Eczanesi", istemciAnahtar: "h-1");
@@ -137,7 +140,7 @@ public class LicenceJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J26_VademecumAccountsOfFirms()
+    public async Task VademecumAccountsOfFirms()
     {
         var client = api.Client();
         var hazir = await Firma(client, "Hazır Eczanesi", ePosta: "hazir@example.com", ilNo: 6);
@@ -160,7 +163,7 @@ public class LicenceJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J27_FirmsDataSendingSettings()
+    public async Task FirmsDataSendingSettings()
     {
         var client = api.Client();
         var a = await Firma(client, "Gönderen Eczanesi", ilNo: 35);

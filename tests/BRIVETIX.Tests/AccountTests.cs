@@ -3,13 +3,13 @@ using BRIVETIX.Shared.Models.Requests;
 
 namespace BRIVETIX.Tests;
 
-/// <summary>J1 to J4 through a client made by the factory, against the stand-in.</summary>
-public class AccountJobTests(StandInFixture api) : IClassFixture<StandInFixture>
+/// <summary>Connection, sign-in, the dashboard, users, roles and permissions, through a client made by the factory.</summary>
+public class AccountTests(StandInFixture api) : IClassFixture<StandInFixture>
 {
     private const string Password = "Brivetix.2026";
 
     [Fact]
-    public async Task J1_ConnectAndCheckServer()
+    public async Task ConnectAndCheckServer()
     {
         var client = api.Client();
         Assert.True(await client.PingAsync());
@@ -23,7 +23,7 @@ public class AccountJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J2_SignInValidateAndSignOut()
+    public async Task SignInValidateAndSignOut()
     {
         var client = api.Client();
         var login = await client.LoginAsync("admin", Password, false);
@@ -39,7 +39,7 @@ public class AccountJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J3_DashboardCountsWhatIsStored()
+    public async Task DashboardCountsWhatIsStored()
     {
         var client = api.Client();
         var before = (await client.GetDashboardOzetAsync()).Data!;
@@ -55,7 +55,7 @@ public class AccountJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J4_UsersRolesAndPermissions()
+    public async Task UsersRolesAndPermissions()
     {
         var client = api.Client();
         var created = await client.CreateUserAsync(new CreateUserRequest { Username = "ayse", AdSoyad = "Ayşe Kaya", Password = "gizli-1", RoleId = 2, Aktif = true });

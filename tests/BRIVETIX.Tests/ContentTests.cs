@@ -5,8 +5,8 @@ using BRIVETIX.Shared.Models.Requests;
 
 namespace BRIVETIX.Tests;
 
-/// <summary>J15 to J20 and J31: consignments, advertisements, announcements, notices, videos, user notifications.</summary>
-public class ContentJobTests(StandInFixture api) : IClassFixture<StandInFixture>
+/// <summary>Consignments, advertisements, announcements, notices, videos, user notifications.</summary>
+public class ContentTests(StandInFixture api) : IClassFixture<StandInFixture>
 {
     private async Task<(IBrivetixApiClient Client, int FirmaNo, int IstemciNo)> Installation(string key)
     {
@@ -17,7 +17,7 @@ public class ContentJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J15_J31_ConsignmentsGivenByTheClientAreListedAndRead()
+    public async Task ConsignmentsGivenByTheClientAreListedAndRead()
     {
         var (client, _, _) = await Installation("emanet-1");
         var given = (await client.CreateClientEmanetVerAsync(new ClientEmanetVerRequest { IstemciAnahtar = "emanet-1", Barkod = "8690001", IlacAdi = "Parasetamol", Adet = 2, AliciFirmaNo = 9 })).Data!;
@@ -27,7 +27,7 @@ public class ContentJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J16_J17_AdvertisementsAndAnnouncements()
+    public async Task AdvertisementsAndAnnouncements()
     {
         var client = api.Client();
         var reklam = (await client.CreateReklamlarAsync(new CreateReklamlarRequest { Baslik = "Kış kampanyası", Aktif = true })).Data!;
@@ -45,7 +45,7 @@ public class ContentJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J18_J31_NoticesToFirmsAndClients()
+    public async Task NoticesToFirmsAndClients()
     {
         var (client, firmaNo, istemciNo) = await Installation("bilgi-1");
         var firmaya = (await client.CreateBilgilendirmeAsync(new CreateBilgilendirmeRequest { Baslik = "Firmaya not", Kapsam = BilgilendirmeKapsam.Firma, FirmaNo = firmaNo })).Data!;
@@ -73,7 +73,7 @@ public class ContentJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J19_TrainingVideosInTheirOrder()
+    public async Task TrainingVideosInTheirOrder()
     {
         var client = api.Client();
         var ids = new List<int>();
@@ -99,7 +99,7 @@ public class ContentJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J20_UserNotifications()
+    public async Task UserNotifications()
     {
         using (var http = new HttpClient { BaseAddress = new Uri(api.BaseUrl) })
         {

@@ -11,8 +11,8 @@ public sealed class DesktopClientFixture : StandInFixture
     protected override string[] Settings => [$"--LegacySync:SourcePath={LegacySource}"];
 }
 
-/// <summary>J24, J25, J28 to J30, J32: the desktop client's calls and the panels over its prescriptions.</summary>
-public class DesktopClientJobTests(DesktopClientFixture api) : IClassFixture<DesktopClientFixture>
+/// <summary>The desktop client's calls and the panels over its prescriptions.</summary>
+public class DesktopClientTests(DesktopClientFixture api) : IClassFixture<DesktopClientFixture>
 {
     private async Task<(IBrivetixApiClient Client, int FirmaNo)> Installation(string key, int ilNo = 34)
     {
@@ -29,7 +29,7 @@ public class DesktopClientJobTests(DesktopClientFixture api) : IClassFixture<Des
     };
 
     [Fact]
-    public async Task J30_J24_PrescriptionsSavedByTheClientAndThePanel()
+    public async Task PrescriptionsSavedByTheClientAndThePanel()
     {
         var (client, firmaNo) = await Installation("r-1", 6);
         var no = (await client.SaveClientReceteAsync(Recete("r-1", "2K4P", 120.50m))).Data!.ReceteNo;
@@ -49,7 +49,7 @@ public class DesktopClientJobTests(DesktopClientFixture api) : IClassFixture<Des
     }
 
     [Fact]
-    public async Task J25_ManualSendingToVademecum()
+    public async Task ManualSendingToVademecum()
     {
         var (client, firmaNo) = await Installation("v-1", 35);
         var a = (await client.SaveClientReceteAsync(Recete("v-1", "A1", 10m))).Data!.ReceteNo;
@@ -72,7 +72,7 @@ public class DesktopClientJobTests(DesktopClientFixture api) : IClassFixture<Des
     }
 
     [Fact]
-    public async Task J28_AccountAndSettings()
+    public async Task AccountAndSettings()
     {
         var (client, firmaNo) = await Installation("h-1");
         Assert.Equal("h-1 Eczanesi", (await client.GetClientHesapAsync("h-1")).Data!.FirmaAdi);
@@ -103,7 +103,7 @@ public class DesktopClientJobTests(DesktopClientFixture api) : IClassFixture<Des
     }
 
     [Fact]
-    public async Task J29_DrugInformationAndFeedback()
+    public async Task DrugInformationAndFeedback()
     {
         var (client, _) = await Installation("i-1");
         await client.CreateIlacAsync(new CreateIlacRequest { Barkod = "8690009", IlacAdi = "Amoksisilin 1000 mg", Aktif = true });
@@ -129,7 +129,7 @@ public class DesktopClientJobTests(DesktopClientFixture api) : IClassFixture<Des
     }
 
     [Fact]
-    public async Task J32_LegacyDataSync()
+    public async Task LegacyDataSync()
     {
         var client = api.Client();
         Assert.False((await client.LegacySyncTestSourceAsync()).Success);

@@ -2,11 +2,11 @@ using BRIVETIX.Shared.Models.Requests;
 
 namespace BRIVETIX.Tests;
 
-/// <summary>J10 to J14: general settings, the cache, drugs, recommendations and reference tables.</summary>
-public class CatalogJobTests(StandInFixture api) : IClassFixture<StandInFixture>
+/// <summary>General settings, the cache, drugs, recommendations and reference tables.</summary>
+public class CatalogTests(StandInFixture api) : IClassFixture<StandInFixture>
 {
     [Fact]
-    public async Task J10_GeneralSettingsAndCacheServerState()
+    public async Task GeneralSettingsAndCacheServerState()
     {
         var client = api.Client();
         var ayar = (await client.GetGenelAyarListeAsync()).Data!.Ayarlar.Single(a => a.SistemAdi == "DestekEPosta");
@@ -21,7 +21,7 @@ public class CatalogJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J11_CacheKeys()
+    public async Task CacheKeys()
     {
         var client = api.Client();
         var id = (await client.CreateFirmaAsync(new CreateFirmaRequest { FirmaAdi = "Önbellek Eczanesi" })).Data!.Id;
@@ -46,7 +46,7 @@ public class CatalogJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J12_DrugCatalogue()
+    public async Task DrugCatalogue()
     {
         var client = api.Client();
         var id = (await client.CreateIlacAsync(new CreateIlacRequest { Barkod = "8690001", IlacAdi = "Parasetamol 500 mg", Aktif = true })).Data!.Id;
@@ -62,7 +62,7 @@ public class CatalogJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J13_DrugRecommendationsToFirms()
+    public async Task DrugRecommendationsToFirms()
     {
         var client = api.Client();
         var ids = new List<int>();
@@ -82,7 +82,7 @@ public class CatalogJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J14_DrugReferenceTables()
+    public async Task DrugReferenceTables()
     {
         var client = api.Client();
         await client.CreateAtcAsync(new CreateAtcRequest { AtcKod = "N02BE01", IlacAdi = "Parasetamol", KategoriAciklama = "Analjezik" });

@@ -2,14 +2,14 @@ using BRIVETIX.Shared.Models.Requests;
 
 namespace BRIVETIX.Tests;
 
-/// <summary>J5 to J9: firms, branches, installations, licences and dealers.</summary>
-public class FirmJobTests(StandInFixture api) : IClassFixture<StandInFixture>
+/// <summary>Firms, branches, installations, licences and dealers.</summary>
+public class FirmTests(StandInFixture api) : IClassFixture<StandInFixture>
 {
     private static SaveAyarDegerleriRequest Ayar(string anahtar, string deger) =>
         new() { Ayarlar = [new SaveAyarDegerleriRequest.AyarDegerItem { Anahtar = anahtar, Deger = deger }] };
 
     [Fact]
-    public async Task J5_FirmsAndTheirSettings()
+    public async Task FirmsAndTheirSettings()
     {
         var client = api.Client();
         var id = (await client.CreateFirmaAsync(new CreateFirmaRequest { FirmaAdi = "Merkez Eczanesi", IlNo = 6 })).Data!.Id;
@@ -25,7 +25,7 @@ public class FirmJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J6_FirmBranches()
+    public async Task FirmBranches()
     {
         var client = api.Client();
         var sube = (await client.CreateFirmaSubeAsync(new CreateFirmaSubeRequest { FirmaNo = 7, SubeAdi = "Kadıköy Şubesi", Aktif = true })).Data!;
@@ -37,7 +37,7 @@ public class FirmJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J7_InstallationsAndTheirSettings()
+    public async Task InstallationsAndTheirSettings()
     {
         var client = api.Client();
         var istemci = (await client.CreateIstemciAsync(new CreateIstemciRequest { FirmaNo = 3, IstemciAdi = "Kasa 1", IstemciAnahtar = "k-1" })).Data!;
@@ -56,7 +56,7 @@ public class FirmJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J8_FirmLicences()
+    public async Task FirmLicences()
     {
         var client = api.Client();
         var bitis = new DateTime(2027, 6, 30);
@@ -69,7 +69,7 @@ public class FirmJobTests(StandInFixture api) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public async Task J9_DealersAndTheirFlags()
+    public async Task DealersAndTheirFlags()
     {
         var client = api.Client();
         var a = (await client.CreateBayiAsync(new CreateBayiRequest { BayiAdi = "Ege Bayi", IlNo = 35 })).Data!.Id;
