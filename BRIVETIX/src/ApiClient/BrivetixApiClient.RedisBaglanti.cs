@@ -9,7 +9,6 @@ using Resources;
 
 namespace BRIVETIX.ApiClient;
 
-// Lisans.Api yanıt gövdesini standartlaştırır; boş / JSON olmayan gövde için HttpClient barındırma katmanını çökertmez.
 public partial class BrivetixApiClient : IBrivetixApiClient
 {
     public async Task<ApiResponse<object>> PostWithoutBodyAsync(CancellationToken cancellationToken = default)

@@ -15,7 +15,7 @@ public abstract class PaginatedRequest
 
     /// <summary>
     /// Validate only requires both values to be positive. It sets no upper limit, so a PageSize
-    /// such as 100000 passes. None of the client calls shown invoke it before sending.
+    /// such as 100000 passes. No client call invokes it before sending.
     /// </summary>
     public virtual bool Validate()
     {
